@@ -979,12 +979,12 @@ internal partial class Module1
 	internal unsafe static double ComputeSpanLength(TSpan* _This)
 	{
 		double z;
-		double num = diz((TNode*)_This, 0);
-		double num2 = diz((TNode*)_This, 1);
-		double num3 = diz((TNode*)_This, 2);
-		double num4 = diz((TNode*)((int)_This + 36), 0);
-		double num5 = diz((TNode*)((int)_This + 36), 1);
-		double num6 = diz((TNode*)((int)_This + 36), 2);
+		double num = GetNodeCoordinate((TNode*)_This, 0);
+		double num2 = GetNodeCoordinate((TNode*)_This, 1);
+		double num3 = GetNodeCoordinate((TNode*)_This, 2);
+		double num4 = GetNodeCoordinate((TNode*)((nint)_This + 36), 0);
+		double num5 = GetNodeCoordinate((TNode*)((nint)_This + 36), 1);
+		double num6 = GetNodeCoordinate((TNode*)((nint)_This + 36), 2);
 		// The length is the Euclidean distance between the ends; for example, ends at (0,0,0) and
 		// (3,4,0) give sqrt(9+16+0) = 5. Coincident nodes give 0, which callers dividing by the
 		// length must handle.
@@ -998,7 +998,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void SetProfileGreatestDeflection(TSpan* _This, std.ProfileNs* ProfileName_CombName___XCoord_GreatestDeflection)
 	{
-		AssignProfileNs((std.ProfileNs*)((int)_This + 104), ProfileName_CombName___XCoord_GreatestDeflection);
+		AssignProfileNs((std.ProfileNs*)((nint)_This + 104), ProfileName_CombName___XCoord_GreatestDeflection);
 	}
 
 	internal unsafe static std.ProfileNs* AssignProfileNs(std.ProfileNs* _This, std.ProfileNs* copy)
@@ -1013,7 +1013,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void SetProfileDeflections(TSpan* _This, std.DeflectionNs* ProfileName_CombName___XCoord_Deflections)
 	{
-		AssignDeflectionNt((std.DeflectionNs*)((int)_This + 136), ProfileName_CombName___XCoord_Deflections);
+		AssignDeflectionNt((std.DeflectionNs*)((nint)_This + 136), ProfileName_CombName___XCoord_Deflections);
 	}
 
 	internal unsafe static std.DeflectionNs* AssignDeflectionNt(std.DeflectionNs* _This, std.DeflectionNs* copy)

@@ -31,10 +31,10 @@ internal partial class Module1 {
 		}
 	}
 	internal static unsafe double Length(TUnbracedSpan* e) {
-		var x1 = GetNodeCoordinate((TNode*)e, 0), y1 = GetNodeCoordinate((TNode*)e, 1), z1 = GetNodeCoordinate((TNode*)e, 2);
+		double x1 = GetNodeCoordinate((TNode*)e, 0), y1 = GetNodeCoordinate((TNode*)e, 1), z1 = GetNodeCoordinate((TNode*)e, 2);
 		// The second end node starts 36 bytes into the span, right after the first node at offset
 		// 0.
-		var x2 = GetNodeCoordinate((TNode*)((nint)e + 36), 0), y2 = GetNodeCoordinate((TNode*)((nint)e + 36), 1), z2 = GetNodeCoordinate((TNode*)((nint)e + 36), 2);
+		double x2 = GetNodeCoordinate((TNode*)((nint)e + 36), 0), y2 = GetNodeCoordinate((TNode*)((nint)e + 36), 1), z2 = GetNodeCoordinate((TNode*)((nint)e + 36), 2);
 		// Straight-line distance between the end nodes; nodes at (0,0,0) and (3,4,0) give a length
 		// of 5.
 		var result = sqrt(pow(x2 - x1, 2.0) + pow(y2 - y1, 2.0) + pow(z2 - z1, 2.0));

@@ -5,13 +5,14 @@ using System.Runtime;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
+using std;
 
 /// <summary>
 /// Static holder for the calculation progress state, the cancel flag and the declarations of the
 /// native routines. Every extern here runs as unmanaged code, so a wrong pointer, size or lifetime
 /// shows up as a memory fault rather than as a managed exception.
 /// </summary>
-internal class Module1
+internal partial class Module1
 {
 	/// <summary>
 	/// FixedAddressValueType keeps each of these static fields at one address for its whole
@@ -148,8 +149,7 @@ internal class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged), DllImport("<Unknown>", CallingConvention = CallingConvention.Cdecl, EntryPoint = "<Unknown>", SetLastError = true), SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void delete(void* memory);
 
-	[MethodImpl(MethodImplOptions.Unmanaged), DllImport("<Unknown>", CallingConvention = CallingConvention.Cdecl, EntryPoint = "<Unknown>", SetLastError = true), SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void FreeMemory(void* memory);
+	public unsafe static void FreeMemory(void* memory) => Marshal.FreeHGlobal((IntPtr)memory);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), DllImport("<Unknown>", CallingConvention = CallingConvention.Cdecl, EntryPoint = "<Unknown>", SetLastError = true), SuppressUnmanagedCodeSecurity]
 	public static extern void LockSection(int section);
@@ -346,8 +346,7 @@ internal class Module1
 	/// Negative input gives NaN rather than an error, and that NaN passes silently through every
 	/// later result.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged), DllImport("<Unknown>", CallingConvention = CallingConvention.Cdecl, EntryPoint = "<Unknown>", SetLastError = true), SuppressUnmanagedCodeSecurity]
-	public unsafe static extern double sqrt(double value);
+	public unsafe static double sqrt(double value) => Math.Sqrt(value);
 
 	/// <summary>
 	/// sin, cos and tan take radians. A 30 degree pitch must first become 30 × π / 180 ≈ 0.5236,
@@ -455,8 +454,7 @@ internal class Module1
 	/// <summary>
 	/// A negative value with a non-integer exponent gives NaN, so pow(−8, 1.0/3) is NaN, not −2.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged), DllImport("<Unknown>", CallingConvention = CallingConvention.Cdecl, EntryPoint = "<Unknown>", SetLastError = true), SuppressUnmanagedCodeSecurity]
-	public unsafe static extern double pow(double value, double exponent);
+	public unsafe static double pow(double value, double exponent) => Math.Pow(value, exponent);
 
 	/// <summary>
 	/// acos is defined only from −1 to 1 and returns radians from 0 to π. A cosine that rounding
@@ -480,8 +478,7 @@ internal class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged), DllImport("<Unknown>", CallingConvention = CallingConvention.Cdecl, EntryPoint = "<Unknown>", SetLastError = true), SuppressUnmanagedCodeSecurity]
 	public unsafe static extern double fabs(double value);
 
-	[MethodImpl(MethodImplOptions.Unmanaged), DllImport("<Unknown>", CallingConvention = CallingConvention.Cdecl, EntryPoint = "<Unknown>", SetLastError = true), SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void* AllocateMemory(uint size);
+	public unsafe static void* AllocateMemory(uint size) => (void*)Marshal.AllocHGlobal((int)size);
 
 	/// <summary>
 	/// tan grows without bound as the angle nears π/2, that is 90 degrees. At 89.9 degrees it is

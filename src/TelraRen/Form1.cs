@@ -711,129 +711,7 @@ namespace TelraRen
                             return;
                         }
                     }
-                    string tipoPerfil = "";
-                    string esquemaEstrutural = "";
-                    string funcao = "";
-                    string tipoVao = "";
-                    string cargasEspeciais = "";
-                    string flechaNorma = "";
-                    string travamento = "";
-                    // The codes written below ("C"/"Z", "S"/"N", scheme and function names,
-                    // "Iguais"/"Diferentes") are compared literally when a row is read back, so
-                    // they must match those readers.
-                    if (this.rdoTipoTerca1.Checked)
-                    {
-                        tipoPerfil = "C";
-                    }
-                    else
-                    {
-                        tipoPerfil = "Z";
-                    }
-                    if (this.rdoBiapoiada.Checked)
-                    {
-                        esquemaEstrutural = "Bi-apoiada";
-                    }
-                    else if (this.rdoLuva.Checked)
-                    {
-                        esquemaEstrutural = "Luva";
-                    }
-                    else if (this.rdoTranspasse.Checked)
-                    {
-                        esquemaEstrutural = "Transpasse";
-                    }
-                    if (this.rdoCobertura.Checked)
-                    {
-                        funcao = "Cobertura";
-                    }
-                    else
-                    {
-                        funcao = "Fechamento";
-                    }
-                    if (this.rdoVaosDiferentes.Checked)
-                    {
-                        tipoVao = "Diferentes";
-                    }
-                    else
-                    {
-                        tipoVao = "Iguais";
-                    }
-                    // Two or more rows means at least one load besides the entry row.
-                    if (this.dataGridViewCarga.Rows.Count >= 2)
-                    {
-                        cargasEspeciais = "Sim";
-                    }
-                    else
-                    {
-                        cargasEspeciais = "Não";
-                    }
-                    if (this.chkNorma.Checked)
-                    {
-                        flechaNorma = "S";
-                    }
-                    else
-                    {
-                        flechaNorma = "N";
-                    }
-                    if (this.chkTravamento.Checked)
-                    {
-                        travamento = "S";
-                    }
-                    else
-                    {
-                        travamento = "N";
-                    }
-                    // Spans and loads are copied into new grids stored in the row, so later edits
-                    // to the shared span dialog and load grid do not change rows already inserted.
-                    // With no source rows, the copy has no columns and stays empty.
-                    DataGridView vaos = new DataGridView();
-                    string coluna1 = "";
-                    string coluna2 = "";
-                    if (this.forVao.dataGridViewVao.Rows.Count > 0)
-                    {
-                        vaos.ColumnCount = 2;
-                        vaos.Columns[0].Name = "Nº Vãos";
-                        vaos.Columns[1].Name = "Tamanho";
-                        for (int linhaVao = 0; linhaVao < this.forVao.dataGridViewVao.Rows.Count; linhaVao++)
-                        {
-                            coluna1 = Convert.ToString(this.forVao.dataGridViewVao[0, linhaVao].Value);
-                            coluna2 = Convert.ToString(this.forVao.dataGridViewVao[1, linhaVao].Value);
-                            vaos.Rows.Add(new object[] { coluna1, coluna2 });
-                        }
-                    }
-                    DataGridView cargas = new DataGridView();
-                    string coluna3 = "";
-                    string coluna4 = "";
-                    if (this.dataGridViewCarga.Rows.Count > 0)
-                    {
-                        cargas.ColumnCount = 4;
-                        cargas.Columns[0].Name = "Tipo";
-                        cargas.Columns[1].Name = "Descricao";
-                        cargas.Columns[2].Name = "Posicao";
-                        cargas.Columns[3].Name = "Valor";
-                        for (int linhaCarga = 0; linhaCarga < this.dataGridViewCarga.Rows.Count; linhaCarga++)
-                        {
-                            coluna1 = Convert.ToString(this.dataGridViewCarga[0, linhaCarga].Value);
-                            coluna2 = Convert.ToString(this.dataGridViewCarga[1, linhaCarga].Value);
-                            coluna3 = Convert.ToString(this.dataGridViewCarga[2, linhaCarga].Value);
-                            coluna4 = Convert.ToString(this.dataGridViewCarga[3, linhaCarga].Value);
-                            cargas.Rows.Add(new object[] { coluna1, coluna2, coluna3, coluna4 });
-                        }
-                    }
-                    // With different spans the equal-span field may be empty. It is stored as "0".
-                    if (this.txtVaosIguais.Text == "")
-                    {
-                        this.txtVaosIguais.Text = Convert.ToString(0);
-                    }
-                    // Cell layout: 0 group, 1 ID, 2 quantity, 3 scheme, 4 function, 5 span count,
-                    // 6 span type, 8 loads flag, 9 and 10 left and right spacing, 11 profile, 12
-                    // equal span, 13 span grid, 14 standard-limits flag, 15 and 16 limits, 17 to
-                    // 21 distributed loads, 22 load grid, 24 button text, 26 bracing flag, 28
-                    // steel. Cells 7, 23, 25 and 27 start empty.
-                    object[] values = new object[] { 
-                        this.cboGrupo.Text, this.txtCodTerca.Text, this.txtQtd.Text, esquemaEstrutural, funcao, this.txtQtdVao.Text, tipoVao, "", cargasEspeciais, this.txtEspacamentoEsquerda.Text, this.txtEspacamentoDireita.Text, tipoPerfil, this.txtVaosIguais.Text, vaos, flechaNorma, 
-                        this.txtGravitacional.Text, this.txtVentoSuccao.Text, this.txtCargaPermanente.Text, this.txtSobrecarga.Text, this.txtUtilidades.Text, this.txtVentosuccaoCarga.Text, this.txtVentopressao.Text, cargas, "", "Alterar Série", "", travamento, "", 
-                        this.cboAco.Text.Trim()
-                     };
+                    object[] values = this.fMontaValoresLinha();
                     this.dataGridView1.Rows.Add(values);
                     this.dataGridView1.Rows[this.dataGridView1.Rows.Count - 1].Cells[0].Selected = true;
                     // Report generation stays disabled after an insert. The change flag makes
@@ -845,6 +723,138 @@ namespace TelraRen
                     Module1.bOcorreuModificacao = true;
                 }
             }
+        }
+
+        /// <summary>
+        /// Builds the cells of a dataGridView1 row from the input fields, the span dialog and the
+        /// load grid, in the order described in btnInserir_Click.
+        /// </summary>
+        private object[] fMontaValoresLinha()
+        {
+            string tipoPerfil = "";
+            string esquemaEstrutural = "";
+            string funcao = "";
+            string tipoVao = "";
+            string cargasEspeciais = "";
+            string flechaNorma = "";
+            string travamento = "";
+            // The codes written below ("C"/"Z", "S"/"N", scheme and function names,
+            // "Iguais"/"Diferentes") are compared literally when a row is read back, so
+            // they must match those readers.
+            if (this.rdoTipoTerca1.Checked)
+            {
+                tipoPerfil = "C";
+            }
+            else
+            {
+                tipoPerfil = "Z";
+            }
+            if (this.rdoBiapoiada.Checked)
+            {
+                esquemaEstrutural = "Bi-apoiada";
+            }
+            else if (this.rdoLuva.Checked)
+            {
+                esquemaEstrutural = "Luva";
+            }
+            else if (this.rdoTranspasse.Checked)
+            {
+                esquemaEstrutural = "Transpasse";
+            }
+            if (this.rdoCobertura.Checked)
+            {
+                funcao = "Cobertura";
+            }
+            else
+            {
+                funcao = "Fechamento";
+            }
+            if (this.rdoVaosDiferentes.Checked)
+            {
+                tipoVao = "Diferentes";
+            }
+            else
+            {
+                tipoVao = "Iguais";
+            }
+            // Two or more rows means at least one load besides the entry row.
+            if (this.dataGridViewCarga.Rows.Count >= 2)
+            {
+                cargasEspeciais = "Sim";
+            }
+            else
+            {
+                cargasEspeciais = "Não";
+            }
+            if (this.chkNorma.Checked)
+            {
+                flechaNorma = "S";
+            }
+            else
+            {
+                flechaNorma = "N";
+            }
+            if (this.chkTravamento.Checked)
+            {
+                travamento = "S";
+            }
+            else
+            {
+                travamento = "N";
+            }
+            // Spans and loads are copied into new grids stored in the row, so later edits
+            // to the shared span dialog and load grid do not change rows already inserted.
+            // With no source rows, the copy has no columns and stays empty.
+            DataGridView vaos = new DataGridView();
+            string coluna1 = "";
+            string coluna2 = "";
+            if (this.forVao.dataGridViewVao.Rows.Count > 0)
+            {
+                vaos.ColumnCount = 2;
+                vaos.Columns[0].Name = "Nº Vãos";
+                vaos.Columns[1].Name = "Tamanho";
+                for (int linhaVao = 0; linhaVao < this.forVao.dataGridViewVao.Rows.Count; linhaVao++)
+                {
+                    coluna1 = Convert.ToString(this.forVao.dataGridViewVao[0, linhaVao].Value);
+                    coluna2 = Convert.ToString(this.forVao.dataGridViewVao[1, linhaVao].Value);
+                    vaos.Rows.Add(new object[] { coluna1, coluna2 });
+                }
+            }
+            DataGridView cargas = new DataGridView();
+            string coluna3 = "";
+            string coluna4 = "";
+            if (this.dataGridViewCarga.Rows.Count > 0)
+            {
+                cargas.ColumnCount = 4;
+                cargas.Columns[0].Name = "Tipo";
+                cargas.Columns[1].Name = "Descricao";
+                cargas.Columns[2].Name = "Posicao";
+                cargas.Columns[3].Name = "Valor";
+                for (int linhaCarga = 0; linhaCarga < this.dataGridViewCarga.Rows.Count; linhaCarga++)
+                {
+                    coluna1 = Convert.ToString(this.dataGridViewCarga[0, linhaCarga].Value);
+                    coluna2 = Convert.ToString(this.dataGridViewCarga[1, linhaCarga].Value);
+                    coluna3 = Convert.ToString(this.dataGridViewCarga[2, linhaCarga].Value);
+                    coluna4 = Convert.ToString(this.dataGridViewCarga[3, linhaCarga].Value);
+                    cargas.Rows.Add(new object[] { coluna1, coluna2, coluna3, coluna4 });
+                }
+            }
+            // With different spans the equal-span field may be empty. It is stored as "0".
+            if (this.txtVaosIguais.Text == "")
+            {
+                this.txtVaosIguais.Text = Convert.ToString(0);
+            }
+            // Cell layout: 0 group, 1 ID, 2 quantity, 3 scheme, 4 function, 5 span count,
+            // 6 span type, 8 loads flag, 9 and 10 left and right spacing, 11 profile, 12
+            // equal span, 13 span grid, 14 standard-limits flag, 15 and 16 limits, 17 to
+            // 21 distributed loads, 22 load grid, 24 button text, 26 bracing flag, 28
+            // steel. Cells 7, 23, 25 and 27 start empty.
+            object[] values = new object[] { 
+                this.cboGrupo.Text, this.txtCodTerca.Text, this.txtQtd.Text, esquemaEstrutural, funcao, this.txtQtdVao.Text, tipoVao, "", cargasEspeciais, this.txtEspacamentoEsquerda.Text, this.txtEspacamentoDireita.Text, tipoPerfil, this.txtVaosIguais.Text, vaos, flechaNorma, 
+                this.txtGravitacional.Text, this.txtVentoSuccao.Text, this.txtCargaPermanente.Text, this.txtSobrecarga.Text, this.txtUtilidades.Text, this.txtVentosuccaoCarga.Text, this.txtVentopressao.Text, cargas, "", "Alterar Série", "", travamento, "", 
+                this.cboAco.Text.Trim()
+             };
+            return values;
         }
 
         /// <summary>
