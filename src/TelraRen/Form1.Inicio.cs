@@ -1,6 +1,7 @@
 namespace TelraRen
 {
     using System;
+    using System.IO;
     using System.Windows.Forms;
 
     public partial class Form1
@@ -19,7 +20,7 @@ namespace TelraRen
         /// </summary>
         private string ApplicationPath()
         {
-            return Application.StartupPath;
+            return AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
         }
 
         /// <summary>

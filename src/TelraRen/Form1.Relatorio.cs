@@ -207,7 +207,7 @@ namespace TelraRen
                 double pesoTotal = dados->KgPerMeter * analise->TotalLength * Convert.ToDouble(celulas[2]);
                 string area = (dados->Area * 10000.0).ToString("0.00");
                 string inercia = (dados->Ix * 100000000.0).ToString("0.0");
-                this.vLinhaDados(PDF, bloco, "Perfil:", new string(dados->Designation), "Peso por metro (kg/m):", dados->KgPerMeter.ToString("0.00"));
+                this.vLinhaDados(PDF, bloco, "Perfil:", dados->Type + " " + new string(dados->Designation), "Peso por metro (kg/m):", dados->KgPerMeter.ToString("0.00"));
                 // The font has no superscript 4: it is drawn smaller and raised after "Ix (cm".
                 bloco.Add(new KeyValuePair<float, Action<float>>(11f, y =>
                 {
@@ -221,7 +221,7 @@ namespace TelraRen
                     PDF.ShowTextAt(150f, y, area);
                     PDF.ShowTextAt(450f, y, inercia);
                 }));
-                this.vLinhaDados(PDF, bloco, "Sx (cm³):", (dados->Sx * 1000000.0).ToString("0.00"), "Peso total (kg):", pesoTotal.ToString("0.0"));
+                this.vLinhaDados(PDF, bloco, "Sx (cm³):", (dados->Sx * 1000000.0).ToString("0.00"), "Peso total (kg):", pesoTotal.ToString("0.00"));
                 TCombination* combinacaoFlexao = this.CombVec->Items + verificacao.BendingCombination;
                 TCombination* combinacaoFlecha = this.CombVec->Items + verificacao.DeflectionCombination;
                 this.vLinhaDados(PDF, bloco, "Flexão (determinante):", "M = " + verificacao.Moment.ToString("0.00") + " kN·m;  Ma = " + verificacao.AllowableMoment.ToString("0.00") + " kN·m;  M/Ma = " + verificacao.BendingRatio.ToString("0.00") + ";  " + new string(combinacaoFlexao->Name) + ";  vão " + (verificacao.BendingSpan + 1), "", "");
@@ -257,9 +257,9 @@ namespace TelraRen
                     TProfile* dados = this.ProfilesList->Items + perfil;
                     double peso = dados->KgPerMeter * analise->TotalLength * Convert.ToDouble(quantidade);
                     pesoTotal += peso;
-                    linha[3] = new string(dados->Designation);
+                    linha[3] = dados->Type + " " + new string(dados->Designation);
                     linha[4] = dados->KgPerMeter.ToString("0.00");
-                    linha[6] = peso.ToString("0.0");
+                    linha[6] = peso.ToString("0.00");
                 }
                 linhas.Add(linha);
             }
@@ -279,7 +279,7 @@ namespace TelraRen
                     PDF.ShowTextAt(495f, y, linha[6]);
                 }));
             }
-            string total = pesoTotal.ToString("0.0");
+            string total = pesoTotal.ToString("0.00");
             bloco.Add(new KeyValuePair<float, Action<float>>(16f, y =>
             {
                 PDF.SetColorStroke((float) dCor1, (float) dCor2, (float) dCor3, 0f);

@@ -712,7 +712,11 @@ namespace TelraRen
                         }
                     }
                     object[] values = this.fMontaValoresLinha();
-                    this.dataGridView1.Rows.Add(values);
+                    // The row gets its cells before it joins the grid, so a selection change
+                    // fired by the add already finds them filled.
+                    DataGridViewRow linha = new DataGridViewRow();
+                    linha.CreateCells(this.dataGridView1, values);
+                    this.dataGridView1.Rows.Add(linha);
                     this.dataGridView1.Rows[this.dataGridView1.Rows.Count - 1].Cells[0].Selected = true;
                     // Report generation stays disabled after an insert. The change flag makes
                     // Form1_Cancel ask about saving.

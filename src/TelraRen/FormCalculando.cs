@@ -76,7 +76,6 @@ namespace TelraRen
 			this.Name = "FormCalculando";
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-			this.Text = "Cálculo";
 			this.TopMost = true;
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ResumeLayout(false);

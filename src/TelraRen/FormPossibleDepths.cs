@@ -18,6 +18,10 @@ namespace TelraRen
 		private System.Windows.Forms.DataGridViewTextBoxColumn PesoPorMetro;
 		private System.Windows.Forms.Button btnOK;
 		private System.Windows.Forms.Button btnCancelar;
+		/// <summary>
+		/// The row the dialog opens on: the group's current profile.
+		/// </summary>
+		public int iLinhaAtual;
 
 		public FormPossibleDepths()
 		{
@@ -136,9 +140,18 @@ namespace TelraRen
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Alterar Série";
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.Shown += new System.EventHandler(this.FormPossibleDepths_Shown);
 			((System.ComponentModel.ISupportInitialize)(this.dataGridViewSeries)).EndInit();
 			this.ResumeLayout(false);
 		}
 		#endregion
+
+		/// <summary>
+		/// The current row is set once shown: showing the grid makes its first row current.
+		/// </summary>
+		private void FormPossibleDepths_Shown(object sender, System.EventArgs e)
+		{
+			this.dataGridViewSeries.CurrentCell = this.dataGridViewSeries[0, this.iLinhaAtual];
+		}
 	}
 }

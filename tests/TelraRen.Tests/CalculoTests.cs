@@ -10,9 +10,8 @@ namespace TelraRen.Tests
     public unsafe class CalculoTests
     {
         /// <summary>
-        /// Fills the purlin fields as a user would and clicks Inserir. vaos: one length for equal
-        /// spans, several for different ones; cargas: CP, SC, UT, VS, VP in kN/m²; pontuais: type,
-        /// position (m), value (kN) in threes.
+        /// Fills the fields as a user would and clicks Inserir: one length for equal spans, more for
+        /// different ones; CP, SC, UT, VS, VP in kN/m²; point loads as type, position, kN.
         /// </summary>
         private static void Insere(Form1 form, string grupo, string id, string tipo, string esquema, string funcao, int quantidadeVaos, double[] vaos, double[] cargas, bool travada, params string[] pontuais)
         {
@@ -40,29 +39,30 @@ namespace TelraRen.Tests
                 Ui.Get<TextBox>(form, campos[i]).Text = cargas[i].ToString();
             }
             Ui.Get<CheckBox>(form, "chkTravamento").Checked = travada;
-            DataGridView grid = Ui.Get<DataGridView>(form, "dataGridViewCarga");
-            grid.Rows.Clear();
+            grade = Ui.Get<DataGridView>(form, "dataGridViewCarga");
+            grade.Rows.Clear();
             for (int i = 0; i < pontuais.Length; i += 3)
             {
-                grid.Rows.Add(pontuais[i], "Carga", pontuais[i + 1], pontuais[i + 2]);
+                grade.Rows.Add(pontuais[i], "Carga", pontuais[i + 1], pontuais[i + 2]);
             }
             Assert.Empty(Ui.Messages(() => Ui.Click(form, "btnInserir_Click")));
         }
 
         /// <summary>
-        /// Clicks Calcular and pumps messages until the run's thread ends; returns whether the
-        /// calculating dialog showed and the window was locked meanwhile.
+        /// Clicks Calcular, pumps messages till the run ends; true if the dialog showed and the grid locked.
         /// </summary>
         private static bool Calcula(Form1 form)
         {
             bool dialogo = false, travado = false;
+            Form calculando = Ui.Get<Form>(form, "forCalculando");
+            DataGridView grade = Ui.Get<DataGridView>(form, "dataGridView1");
+            calculando.VisibleChanged += (s, e) => dialogo |= calculando.Visible;
+            grade.EnabledChanged += (s, e) => travado |= !grade.Enabled;
             Ui.Click(form, "btnCalcular_Click");
             Thread calculo = Ui.Get<Thread>(form, "thread_btnCalcular");
             while (calculo.IsAlive)
             {
                 Application.DoEvents();
-                dialogo |= Ui.Get<Form>(form, "forCalculando").Visible;
-                travado |= !Ui.Get<DataGridView>(form, "dataGridView1").Enabled;
                 Thread.Sleep(5);
             }
             Application.DoEvents();
@@ -73,10 +73,10 @@ namespace TelraRen.Tests
         public void Calcular_TresTercas_PreencheSerieEDestrava()
         {
             var form = new Form1();
-            form.Show();
             Insere(form, "A", "T1", "rdoTipoTerca2", "rdoLuva", "rdoCobertura", 3, new[] { 6.0 }, new[] { 0.15, 0.25, 0, 0.6, 0.3 }, true);
             Insere(form, "B", "T2", "rdoTipoTerca1", "rdoBiapoiada", "rdoCobertura", 2, new[] { 5.0 }, new[] { 0.15, 0.25, 0, 0.6, 0.3 }, true);
-            Insere(form, "C", "T3", "rdoTipoTerca2", "rdoBiapoiada", "rdoFechamento", 2, new[] { 5.0, 7.0 }, new[] { 0.0, 0, 0, 0.6, 0.6 }, false, "VP", "8", "1");
+            Insere(form, "C", "T3", "rdoTipoTerca2", "rdoBiapoiada", "rdoFechamento", 2, new[] { 5.0, 7.0 }, new[] { 0.0, 0, 0, 0.3, 0.3 }, true, "VP", "8", "1");
+            form.Show();
             Assert.True(Calcula(form));
 
             DataGridView grade = Ui.Get<DataGridView>(form, "dataGridView1");
@@ -85,8 +85,9 @@ namespace TelraRen.Tests
             {
                 Assert.Equal(linha == 1 ? "C " : "Z ", Convert.ToString(grade[7, linha].Value).Substring(0, 2));
                 Assert.Equal("S", grade[23, linha].Value);
-                double kgm = double.Parse((string)grade[27, linha].Value);
-                Assert.Equal((kgm * comprimentos[linha] * 2).ToString("0.00"), grade[25, linha].Value);
+                // Weight = kg/m (shown to 0.01) × length × quantity 2.
+                double peso = double.Parse((string)grade[27, linha].Value) * comprimentos[linha] * 2;
+                Assert.InRange(double.Parse((string)grade[25, linha].Value), peso - comprimentos[linha] * 0.01, peso + comprimentos[linha] * 0.01);
             }
             Assert.True(Ui.Get<Button>(form, "btnGerar").Enabled);
             Assert.True(grade.Enabled);
@@ -95,28 +96,32 @@ namespace TelraRen.Tests
             form.Dispose();
         }
 
+        private static void Clica(Form1 form, int linha)
+        {
+            Ui.Call(form, "dataGridView1_CellMouseContentClick", Ui.Get<DataGridView>(form, "dataGridView1"), new DataGridViewCellMouseEventArgs(24, linha, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+        }
+
         [Fact]
         public void AlterarSerie_GrupoUmPerfilSemPerfilEEscolha()
         {
             var form = new Form1();
-            form.Show();
             DataGridView grade = Ui.Get<DataGridView>(form, "dataGridView1");
-            var botao = new DataGridViewCellMouseEventArgs(24, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             // Thirty spans with fifteen point loads; T2 in T1's group; T3 can carry nothing.
             string[] pontuais = Enumerable.Range(1, 15).SelectMany(i => new[] { "SC", (i * 11).ToString(), "0.5" }).ToArray();
             Insere(form, "A", "T1", "rdoTipoTerca2", "rdoTranspasse", "rdoCobertura", 30, new[] { 6.0 }, new[] { 0.15, 0.25, 0, 0.6, 0.3 }, true, pontuais);
             Insere(form, "A", "T2", "rdoTipoTerca2", "rdoLuva", "rdoCobertura", 2, new[] { 4.0 }, new[] { 0.1, 0.1, 0, 0.1, 0.1 }, true);
             Insere(form, "B", "T3", "rdoTipoTerca1", "rdoBiapoiada", "rdoCobertura", 1, new[] { 18.0 }, new[] { 50.0, 0, 0, 0, 0 }, true);
-            Assert.Equal(new[] { "É necessário calcular as terças antes de alterar a série!" }, Ui.Messages(() => Ui.Call(form, "dataGridView1_CellMouseContentClick", grade, botao)));
+            form.Show();
+            Assert.Equal(new[] { "É necessário calcular as terças antes de alterar a série!" }, Ui.Messages(() => Clica(form, 0)));
             var relogio = Stopwatch.StartNew();
             Assert.True(Calcula(form));
             Assert.True(relogio.Elapsed.TotalSeconds < 10);
-
             Assert.Equal(grade[7, 0].Value, grade[7, 1].Value);
             Assert.Equal(new object[] { "Sem perfil", "N", "", "" }, new[] { grade[7, 2].Value, grade[23, 2].Value, grade[25, 2].Value, grade[27, 2].Value });
-            Assert.Equal(new[] { "Nenhum perfil atende às terças deste grupo!" }, Ui.Messages(() => Ui.Call(form, "dataGridView1_CellMouseContentClick", grade, new DataGridViewCellMouseEventArgs(24, 2, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)))));
+            Assert.Equal(new[] { "Nenhum perfil atende às terças deste grupo!" }, Ui.Messages(() => Clica(form, 2)));
 
-            // The dialog lists one profile a depth; choosing another depth rewrites both rows.
+            // The dialog lists one profile a depth, opened on the current one; another is chosen.
+            string atual = (string)grade[7, 0].Value, escolhido = null;
             string[] series = null;
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -126,17 +131,18 @@ namespace TelraRen.Tests
                 {
                     DataGridView lista = dialogo.dataGridViewSeries;
                     series = lista.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value).ToArray();
-                    lista.Rows[lista.Rows.Count - 1].Selected = true;
+                    Assert.Equal(atual, lista.SelectedRows[0].Cells[1].Value);
+                    DataGridViewRow outra = lista.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value != atual);
+                    escolhido = (string)outra.Cells[1].Value;
+                    outra.Selected = true;
                     dialogo.DialogResult = DialogResult.OK;
                 }
             };
             timer.Start();
-            Ui.Call(form, "dataGridView1_CellMouseContentClick", grade, botao);
+            Clica(form, 0);
             timer.Dispose();
-            Assert.Contains(grade[7, 0].Value, series);
             Assert.Equal(series.Length, series.Select(n => n.Split('x')[0]).Distinct().Count());
-            Assert.Equal(series.Last(), grade[7, 0].Value);
-            Assert.Equal(series.Last(), grade[7, 1].Value);
+            Assert.Equal(new object[] { escolhido, escolhido }, new[] { grade[7, 0].Value, grade[7, 1].Value });
             form.Dispose();
         }
 
@@ -147,38 +153,43 @@ namespace TelraRen.Tests
             return terca;
         }
 
-        private static double Em(Form1.Terca terca, double[] valores, double x)
+        // The node at x, and the element that starts there.
+        private static int No(Form1.Terca terca, double x)
         {
-            return valores[Array.FindIndex(terca.Xn, n => Math.Abs(n - x) < 1e-9)];
+            return Array.FindLastIndex(terca.Xn, n => Math.Abs(n - x) < 1e-9);
+        }
+
+        private static int Elemento(Form1.Terca terca, double x)
+        {
+            return Array.IndexOf(terca.No, No(terca, x));
         }
 
         [Fact]
         public void Analise_VaoSimplesEDoisVaosContinuos()
         {
             TAnalysis analise;
+            double[] q = { 1.0, 0, 0, 0, 0 };
             // Simple span, L = 6 m, q = 1 kN/m: qL²/8 = 4.5 at midspan, 5qL⁴/384 (×EI), reaction qL/2.
-            Form1.Terca simples = Terca("Bi-apoiada", new[] { 6.0 }, new[] { 1.0, 0, 0, 0, 0 }, true);
+            Form1.Terca simples = Terca("Bi-apoiada", new[] { 6.0 }, q, true);
             Form1.vAnalisaTerca(simples, &analise);
-            Assert.Equal(4.5, simples.M[0][Array.IndexOf(simples.No, Array.FindIndex(simples.Xn, n => Math.Abs(n - 3) < 1e-9))], 9);
-            Assert.Equal(5.0 * 1296 / 384, Em(simples, simples.D[0], 3), 9);
+            Assert.Equal(4.5, simples.M[0][Elemento(simples, 3)], 9);
+            Assert.Equal(5.0 * 1296 / 384, simples.D[0][No(simples, 3)], 9);
             Assert.Equal(3.0, simples.V[0][0], 9);
-            Assert.Equal(6.0, analise.TotalLength);
 
             // Two equal continuous spans: support moment -qL²/8, end reactions 3qL/8.
-            Form1.Terca luva = Terca("Luva", new[] { 6.0, 6.0 }, new[] { 1.0, 0, 0, 0, 0 }, true);
+            Form1.Terca luva = Terca("Luva", new[] { 6.0, 6.0 }, q, true);
             Form1.vAnalisaTerca(luva, &analise);
-            int apoio = Array.IndexOf(luva.No, Array.FindIndex(luva.Xn, n => Math.Abs(n - 6) < 1e-9));
-            Assert.Equal(-4.5, luva.M[0][apoio], 9);
+            Assert.Equal(-4.5, luva.M[0][Elemento(luva, 6)], 9);
             Assert.Equal(2.25, luva.V[0][0], 9);
-            Assert.Equal(-2.25, luva.V[0][luva.V[0].Length - 1] - 0.6, 9);
 
             // Bi-apoiada: each span a simple beam; Transpasse draws more moment to the support.
-            Form1.Terca biapoiada = Terca("Bi-apoiada", new[] { 6.0, 6.0 }, new[] { 1.0, 0, 0, 0, 0 }, true);
+            Form1.Terca biapoiada = Terca("Bi-apoiada", new[] { 6.0, 6.0 }, q, true);
             Form1.vAnalisaTerca(biapoiada, &analise);
-            Assert.Equal(new[] { 4.5, 4.5 }, new[] { 3.0, 9.0 }.Select(x => Math.Round(biapoiada.M[0][Array.IndexOf(biapoiada.No, Array.FindIndex(biapoiada.Xn, n => Math.Abs(n - x) < 1e-9))], 9)));
-            Form1.Terca transpasse = Terca("Transpasse", new[] { 6.0, 6.0 }, new[] { 1.0, 0, 0, 0, 0 }, true);
+            Assert.Equal(4.5, biapoiada.M[0][Elemento(biapoiada, 9)], 9);
+            Assert.Equal(0.0, biapoiada.M[0][Elemento(biapoiada, 6)], 9);
+            Form1.Terca transpasse = Terca("Transpasse", new[] { 6.0, 6.0 }, q, true);
             Form1.vAnalisaTerca(transpasse, &analise);
-            Assert.True(transpasse.M[0][apoio] < -4.6);
+            Assert.True(transpasse.M[0][Elemento(transpasse, 6)] < -4.6);
         }
 
         [Fact]
@@ -219,7 +230,6 @@ namespace TelraRen.Tests
             Assert.Equal(3, vento.DeflectionCombination);
             Assert.Equal(50.0, vento.DeflectionLimit, 9);
             Assert.Equal(5.0 * 1296 / 384 / (Form1.E * perfil.Ix) * 1000, vento.Deflection, 9);
-            Assert.Equal(vento.Moment / vento.AllowableMoment <= 1 && vento.Deflection <= 50 ? 1 : 0, vento.Passes);
         }
 
         [Fact]

@@ -47,12 +47,15 @@ namespace TelraRen.Tests
 
         private static void Calcula(Form1 form)
         {
+            form.Show();
             Ui.Click(form, "btnCalcular_Click");
             Thread calculo = Ui.Get<Thread>(form, "thread_btnCalcular");
             while (calculo.IsAlive)
             {
                 Application.DoEvents();
+                Thread.Sleep(5);
             }
+            Application.DoEvents();
         }
 
         /// <summary>
