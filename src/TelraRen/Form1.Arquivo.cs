@@ -109,17 +109,28 @@ namespace TelraRen
                             values[coluna] = celulas[coluna];
                         }
                     }
-                    this.dataGridView1.Rows.Add(values);
+                    // The cells are filled before the row joins the grid: under Mono the first
+                    // row added may be selected at once, and dataGridView1_RowStateChanged then
+                    // reads it back.
+                    DataGridViewRow linhaNova = new DataGridViewRow();
+                    linhaNova.CreateCells(this.dataGridView1, values);
+                    this.dataGridView1.Rows.Add(linhaNova);
                 }
                 arquivo.Close();
                 this.forVao.dataGridViewVao.Rows.Clear();
                 this.dataGridViewCarga.Rows.Clear();
-                this.vRecuperaDadosLinhaDataGridViewEventoApagar(quantidadeLinhas - 1);
                 // The engine's results are not in the file, so the report waits for a new run.
-                this.btnCalcular.Enabled = quantidadeLinhas > 0;
                 this.btnGerar.Enabled = false;
-                this.btnAlterar.Enabled = quantidadeLinhas > 0;
-                this.btnApagar.Enabled = quantidadeLinhas > 0;
+                if (quantidadeLinhas > 0)
+                {
+                    // The last row is made current, as after an insert: painting the rows reads
+                    // each back into the fields, the last one last.
+                    this.dataGridView1.CurrentCell = this.dataGridView1[0, quantidadeLinhas - 1];
+                    this.vRecuperaDadosLinhaDataGridViewEventoApagar(quantidadeLinhas - 1);
+                    this.btnCalcular.Enabled = true;
+                    this.btnAlterar.Enabled = true;
+                    this.btnApagar.Enabled = true;
+                }
                 Module1.bOcorreuModificacao = false;
             }
         }
@@ -236,7 +247,7 @@ namespace TelraRen
         }
 
         /// <summary>
-        /// The file kind's tag and the separator of the numbers written now.
+        /// The file kind's tag, the separator of the numbers written now and the dialogs' filter.
         /// </summary>
         private void vDefineFormatoArquivo()
         {

@@ -1836,6 +1836,7 @@ namespace TelraRen
             {
                 if (MessageBox.Show("Deseja salvar as informações?", "Mensagem de aviso", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
+                    this.saveToolStripMenuItem_Click(sender, e);
                     Module1.bOcorreuModificacao = false;
                 }
             }
@@ -1861,6 +1862,9 @@ namespace TelraRen
         {
             if (disposing)
             {
+                // Under Mono the grid clears its selection while it is disposed, and the row
+                // read-back would then fill controls already disposed.
+                this.dataGridView1.RowStateChanged -= new DataGridViewRowStateChangedEventHandler(this.dataGridView1_RowStateChanged);
                 try
                 {
                     this.DisposeComponents();

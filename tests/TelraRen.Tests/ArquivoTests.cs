@@ -57,15 +57,17 @@ namespace TelraRen.Tests
         private static Form1 Abre(string arquivo, out string[] mensagens)
         {
             var form = new Form1();
+            form.Show();
             mensagens = UiDialogs.Run(() => Ui.Click(form, "openToolStripMenuItem_Click"), arquivo).ToArray();
             return form;
         }
 
         [Fact]
-        public void Job_SalvaAbreAlteraApagaNovoSai()
+        public void Job_SalvaSaiAbreAlteraApagaNovo()
         {
             string arquivo = Path.Combine(Path.GetTempPath(), "arquivo-job.ter");
             var form = new Form1();
+            form.Show();
             Insere(form, "T1", "6", "CP", "Talha", "3", "2");
             Insere(form, "T2", "5", "SC", "Monovia", "8", "4");
             Insere(form, "T3", "4");
@@ -77,7 +79,8 @@ namespace TelraRen.Tests
             Assert.Contains("1,5;2,7", linhas[1]);
             UiDialogs.Run(() => Ui.Click(form, "saveToolStripMenuItem_Click"), arquivo);
             Assert.False(Modificado());
-            form.Dispose();
+            Ui.Click(form, "exitToolStripMenuItem_Click");
+            Assert.True(form.IsDisposed);
 
             form = Abre(arquivo, out string[] mensagens);
             Assert.Empty(mensagens);
@@ -105,10 +108,7 @@ namespace TelraRen.Tests
             Assert.Equal(0, grade.Rows.Count);
             Assert.Equal("", Ui.Get<TextBox>(form, "txtCodTerca").Text);
             Assert.Equal("", Ui.Get<forUsuario>(form, "forUsuarioObra").txtEmpresa.Text);
-
-            form.Show();
-            Ui.Click(form, "exitToolStripMenuItem_Click");
-            Assert.True(form.IsDisposed);
+            form.Dispose();
         }
 
         [Fact]

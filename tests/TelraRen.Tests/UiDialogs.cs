@@ -14,8 +14,9 @@ namespace TelraRen.Tests
         private const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
         /// <summary>
-        /// Runs action; each file dialog it opens gets the next of fileNames and OK, each message
-        /// box gets OK. Returns the message texts.
+        /// Runs action; each file dialog it opens gets the next of fileNames and OK (Cancel when
+        /// none is left), each message box gets OK. Returns the texts of the program's message
+        /// boxes; a file dialog's own questions (e.g. overwrite) are answered OK and left out.
         /// </summary>
         public static List<string> Run(Action action, params string[] fileNames)
         {
@@ -24,22 +25,29 @@ namespace TelraRen.Tests
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                List<Form> forms = Application.OpenForms.Cast<Form>().ToList();
+                Form dialog = forms.FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible && f.GetType().GetField("owner", All).GetValue(f) is FileDialog);
+                Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box != null)
                 {
-                    if (form.GetType().Name == "MessageBoxForm")
+                    if (dialog == null)
                     {
-                        texts.Add((string)form.GetType().GetField("msgbox_text", All).GetValue(form));
-                        form.DialogResult = DialogResult.OK;
+                        texts.Add((string)box.GetType().GetField("msgbox_text", All).GetValue(box));
                     }
-                    else if (form.GetType().Name == "DialogForm" && form.Visible)
+                    box.DialogResult = DialogResult.OK;
+                }
+                else if (dialog != null)
+                {
+                    // The click runs after this tick: the timer does not tick inside its own handler,
+                    // and the dialog may ask a question.
+                    var owner = (FileDialog)dialog.GetType().GetField("owner", All).GetValue(dialog);
+                    string button = "OnClickCancelButton";
+                    if (names.Count > 0)
                     {
-                        var dialog = form.GetType().GetField("owner", All).GetValue(form) as FileDialog;
-                        if (dialog != null && names.Count > 0)
-                        {
-                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", All).GetValue(dialog)).Text = names.Dequeue();
-                            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", All).Invoke(dialog, new object[] { dialog, EventArgs.Empty });
-                        }
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", All).GetValue(owner)).Text = names.Dequeue();
+                        button = "OnClickOpenSaveButton";
                     }
+                    dialog.BeginInvoke((MethodInvoker)(() => typeof(FileDialog).GetMethod(button, All).Invoke(owner, new object[] { owner, EventArgs.Empty })));
                 }
             };
             timer.Start();
