@@ -204,7 +204,7 @@ namespace TelraRen
             {
                 TProfile* dados = this.ProfilesList->Items + perfil;
                 TCheck verificacao = analise->Checks[perfil];
-                double pesoTotal = dados->KgPerMeter * analise->TotalLength * Convert.ToDouble(celulas[2]);
+                double pesoTotal = this.fPesoTerca(analise, dados);
                 string area = (dados->Area * 10000.0).ToString("0.00");
                 string inercia = (dados->Ix * 100000000.0).ToString("0.0");
                 this.vLinhaDados(PDF, bloco, "Perfil:", dados->Type + " " + new string(dados->Designation), "Peso por metro (kg/m):", dados->KgPerMeter.ToString("0.00"));
@@ -255,7 +255,7 @@ namespace TelraRen
                 if (perfil >= 0)
                 {
                     TProfile* dados = this.ProfilesList->Items + perfil;
-                    double peso = dados->KgPerMeter * analise->TotalLength * Convert.ToDouble(quantidade);
+                    double peso = this.fPesoTerca(analise, dados);
                     pesoTotal += peso;
                     linha[3] = dados->Type + " " + new string(dados->Designation);
                     linha[4] = dados->KgPerMeter.ToString("0.00");
