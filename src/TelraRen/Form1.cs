@@ -960,6 +960,10 @@ namespace TelraRen
                         this.dataGridViewCarga.Refresh();
                         valid = false;
                     }
+                    else
+                    {
+                        valid = true;
+                    }
                 }
                 else
                 {
@@ -1825,6 +1829,7 @@ namespace TelraRen
             {
                 MessageBox.Show("Manual não disponível no momento!", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
+            process.Dispose();
         }
 
         /// <summary>

@@ -161,14 +161,17 @@ namespace TelraRen.Tests
         }
 
         [Fact]
-        public void Fechar_AposInserir_PerguntaSeSalva()
+        public void Fechar_AposInserir_PerguntaESalva()
         {
             var form = new Form1();
             Preenche(form, "T1");
             Ui.Click(form, "btnInserir_Click");
             form.Show();
-            Assert.Equal(new[] { "Deseja salvar as informações?" }, Ui.Messages(() => form.Close(), DialogResult.Cancel));
+            string arquivo = Path.Combine(Path.GetTempPath(), "fechar-salva.ter");
+            File.Delete(arquivo);
+            Assert.Equal(new[] { "Deseja salvar as informações?" }, UiDialogs.Run(() => form.Close(), arquivo));
             Assert.True(form.IsDisposed);
+            Assert.Contains("T1", File.ReadAllText(arquivo));
         }
     }
 }
