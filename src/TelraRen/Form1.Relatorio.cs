@@ -98,6 +98,7 @@ namespace TelraRen
             {
                 MessageBox.Show("O relatório foi salvo em:\n" + dialogoRelatorio.FileName + "\n\nNão foi possível abri-lo neste computador.", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
+            process.Dispose();
         }
 
         /// <summary>

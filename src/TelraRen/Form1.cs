@@ -731,7 +731,7 @@ namespace TelraRen
 
         /// <summary>
         /// Builds the cells of a dataGridView1 row from the input fields, the span dialog and the
-        /// load grid, in the order described in btnInserir_Click.
+        /// load grid, in the cell layout given below.
         /// </summary>
         private object[] fMontaValoresLinha()
         {
