@@ -6,7 +6,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void ReleaseMapNode(std.MapNode._Node* node)
 	{
-		hcv((std.MapValue*)((int)node + 16));
+		ReleaseMapValue((std.MapValue*)((int)node + 16));
 	}
 
 	/// <summary>
@@ -14,32 +14,32 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void ReleaseListNode(std.ListNode._Node* node)
 	{
-		hde((std.ListValue*)((int)node + 12));
+		ReleaseListValue((std.ListValue*)((int)node + 12));
 	}
 
 	internal unsafe static void ReleaseTreeNode(std.TreeNode._Node* node)
 	{
-		hey((std.TreeValue*)((int)node + 16));
+		ReleaseTreeValue((std.TreeValue*)((int)node + 16));
 	}
 
 	internal unsafe static void ReleaseSetNode(std.SetNode._Node* node)
 	{
-		hfa((std.SetValue*)((int)node + 16));
+		ReleaseSetValue((std.SetValue*)((int)node + 16));
 	}
 
 	internal unsafe static void ReleaseDequeNode(std.DequeNode._Node* node)
 	{
-		hfr((std.DequeValue*)((int)node + 16));
+		ReleaseDequeValue((std.DequeValue*)((int)node + 16));
 	}
 
 	internal unsafe static void ReleaseHashNode(std.HashNode._Node* node)
 	{
-		hgw((std.HashValue*)((int)node + 16));
+		ReleaseHashValue((std.HashValue*)((int)node + 16));
 	}
 
 	internal unsafe static void ReleaseQueueNode(std.QueueNode._Node* node)
 	{
-		hhf((std.QueueValue*)((int)node + 16));
+		ReleaseQueueValue((std.QueueValue*)((int)node + 16));
 	}
 
 	internal unsafe static TNode* UnwrapNodeIterator(TNode** _It)
@@ -126,7 +126,7 @@ internal partial class Module1
 
 	internal unsafe static void FillPieces(TPiece** _First, uint _Count, TPiece** _Val, std.PieceAllocator2* _Al___unnamed003, global::std._Scalar_ptr_iterator_tag _Tag_unnamed004, global::std._Range_checked_iterator_tag _Tag_unnamed005)
 	{
-		kfr(_First, _Count, _Val);
+		FillPiecePointers(_First, _Count, _Val);
 	}
 
 	internal unsafe static global::std._Scalar_ptr_iterator_tag ScalarPtrTagNodePtr(TNode*** _Seek___unnamed001, TNode*** _Src___unnamed002)
@@ -139,7 +139,7 @@ internal partial class Module1
 
 	internal unsafe static void FillNodes(TNode** _First, uint _Count, TNode** _Val, std.NodeAllocator2* _Al___unnamed003, global::std._Scalar_ptr_iterator_tag _Tag_unnamed004, global::std._Range_checked_iterator_tag _Tag_unnamed005)
 	{
-		kft(_First, _Count, _Val);
+		FillNodePointers(_First, _Count, _Val);
 	}
 
 	internal unsafe static std.pe.iterator* UnwrapPeIterator(std.pe.iterator** _It)
@@ -178,7 +178,7 @@ internal partial class Module1
 	{
 		while (_First != _Last)
 		{
-			glo(_First, _Val);
+			AssignNode(_First, _Val);
 			_First = (TNode*)((int)_First + 36);
 		}
 	}
@@ -208,7 +208,7 @@ internal partial class Module1
 	{
 		while (_First != _Last)
 		{
-			gbl(_First, _Val);
+			AssignElement(_First, _Val);
 			_First = (TElement*)((int)_First + 488);
 		}
 	}
@@ -231,7 +231,7 @@ internal partial class Module1
 	{
 		while (_First != _Last)
 		{
-			gkn(_First, _Val);
+			AssignLoadCase(_First, _Val);
 			_First = (TLoadCase*)((int)_First + 52);
 		}
 	}
@@ -293,7 +293,7 @@ internal partial class Module1
 	{
 		while (_First != _Last)
 		{
-			heg(_First, _Val);
+			AssignPieceVector(_First, _Val);
 			_First = (std.PieceVector*)((int)_First + 72);
 		}
 	}
@@ -334,7 +334,7 @@ internal partial class Module1
 	{
 		while (_First != _Last)
 		{
-			hel(_First, _Val);
+			AssignLoadVector(_First, _Val);
 			_First = (std.LoadVector*)((int)_First + 104);
 		}
 	}
@@ -466,7 +466,7 @@ internal partial class Module1
 
 	internal unsafe static void ConstructNodeAt(std.NodeAllocator* _Al___unnamed000, TNode* _Ptr, TNode* _Val)
 	{
-		kgn(_Ptr, _Val);
+		CopyConstructNode(_Ptr, _Val);
 	}
 
 	internal unsafe static void DestroyNodeAt(std.NodeAllocator* _Al___unnamed000, TNode* _Ptr)
@@ -476,7 +476,7 @@ internal partial class Module1
 
 	internal unsafe static void ConstructElementAt(std.ElementAllocator* _Al___unnamed000, TElement* _Ptr, TElement* _Val)
 	{
-		kgp(_Ptr, _Val);
+		CopyConstructElement(_Ptr, _Val);
 	}
 
 	internal unsafe static void DestroyElementAt(std.ElementAllocator* _Al___unnamed000, TElement* _Ptr)
@@ -486,7 +486,7 @@ internal partial class Module1
 
 	internal unsafe static void ConstructLoadCaseAt(std.LoadCaseAllocator* _Al___unnamed000, TLoadCase* _Ptr, TLoadCase* _Val)
 	{
-		kgr(_Ptr, _Val);
+		CopyConstructLoadCase(_Ptr, _Val);
 	}
 
 	internal unsafe static void DestroyFjAt(std.FjAllocator* _Al___unnamed000, std.fj.iterator* _Ptr)
@@ -496,7 +496,7 @@ internal partial class Module1
 
 	internal unsafe static void ConstructPieceAt(std.PieceAllocator* _Al___unnamed000, std.PieceVector* _Ptr, std.PieceVector* _Val)
 	{
-		kgt(_Ptr, _Val);
+		CopyConstructPieceVector(_Ptr, _Val);
 	}
 
 	internal unsafe static void DestroyPieceAt(std.PieceAllocator* _Al___unnamed000, std.PieceVector* _Ptr)
@@ -506,7 +506,7 @@ internal partial class Module1
 
 	internal unsafe static void ConstructLoadAt(std.LoadAllocator* _Al___unnamed000, std.LoadVector* _Ptr, std.LoadVector* _Val)
 	{
-		kgv(_Ptr, _Val);
+		CopyConstructLoadVector(_Ptr, _Val);
 	}
 
 	internal unsafe static void DestroyLoadAt(std.LoadAllocator* _Al___unnamed000, std.LoadVector* _Ptr)
@@ -516,7 +516,7 @@ internal partial class Module1
 
 	internal unsafe static void ConstructPieceIteratorAt(std.PieceIteratorAllocator* _Al___unnamed000, std.afb.iterator* _Ptr, std.afb.iterator* _Val)
 	{
-		kgx(_Ptr, _Val);
+		CopyConstructPieceIterator(_Ptr, _Val);
 	}
 
 	internal unsafe static void DestroyPieceIteratorAt(std.PieceIteratorAllocator* _Al___unnamed000, std.afb.iterator* _Ptr)
@@ -526,7 +526,7 @@ internal partial class Module1
 
 	internal unsafe static void ConstructPeAt(std.PeAllocator* _Al___unnamed000, std.pe.iterator* _Ptr, std.pe.iterator* _Val)
 	{
-		kgz(_Ptr, _Val);
+		CopyConstructPeIterator(_Ptr, _Val);
 	}
 
 	internal unsafe static void DestroyPeAt(std.PeAllocator* _Al___unnamed000, std.pe.iterator* _Ptr)
@@ -579,7 +579,7 @@ internal partial class Module1
 	{
 		while (_First != _Last)
 		{
-			glo(_Dest, _First);
+			AssignNode(_Dest, _First);
 			_Dest = (TNode*)((int)_Dest + 36);
 			_First = (TNode*)((int)_First + 36);
 		}
@@ -599,7 +599,7 @@ internal partial class Module1
 	{
 		while (_First != _Last)
 		{
-			gbl(_Dest, _First);
+			AssignElement(_Dest, _First);
 			_Dest = (TElement*)((int)_Dest + 488);
 			_First = (TElement*)((int)_First + 488);
 		}
@@ -618,17 +618,17 @@ internal partial class Module1
 
 	internal unsafe static TNode* UninitMoveNodes(TNode* _First, TNode* _Last, TNode* _Dest, std.NodeAllocator* _Al, global::std._Undefined_move_tag _Tag_unnamed004, global::std._Range_checked_iterator_tag _Tag_unnamed005)
 	{
-		return khj(_First, _Last, _Dest, _Al);
+		return UninitCopyNodes(_First, _Last, _Dest, _Al);
 	}
 
 	internal unsafe static TElement* UninitMoveElements(TElement* _First, TElement* _Last, TElement* _Dest, std.ElementAllocator* _Al, global::std._Undefined_move_tag _Tag_unnamed004, global::std._Range_checked_iterator_tag _Tag_unnamed005)
 	{
-		return khl(_First, _Last, _Dest, _Al);
+		return UninitCopyElements(_First, _Last, _Dest, _Al);
 	}
 
 	internal unsafe static TLoadCase* UninitMoveLoadCases(TLoadCase* _First, TLoadCase* _Last, TLoadCase* _Dest, std.LoadCaseAllocator* _Al, global::std._Undefined_move_tag _Tag_unnamed004, global::std._Range_checked_iterator_tag _Tag_unnamed005)
 	{
-		return khn(_First, _Last, _Dest, _Al);
+		return UninitCopyLoadCases(_First, _Last, _Dest, _Al);
 	}
 
 	internal unsafe static TLoadCase* LoadLoadCaseValue(TLoadCase** _It, std._Unchanged_checked_iterator_base_type_tag _Tag_unnamed001)
@@ -638,7 +638,7 @@ internal partial class Module1
 
 	internal unsafe static std.PieceVector* UninitMovePieces(std.PieceVector* _First, std.PieceVector* _Last, std.PieceVector* _Dest, std.PieceAllocator* _Al, global::std._Undefined_move_tag _Tag_unnamed004, global::std._Range_checked_iterator_tag _Tag_unnamed005)
 	{
-		return khp(_First, _Last, _Dest, _Al);
+		return UninitCopyPieces(_First, _Last, _Dest, _Al);
 	}
 
 	internal unsafe static std.PieceVector* LoadPieceVectorValue(std.PieceVector** _It, std._Unchanged_checked_iterator_base_type_tag _Tag_unnamed001)
@@ -648,7 +648,7 @@ internal partial class Module1
 
 	internal unsafe static std.LoadVector* UninitMoveLoads(std.LoadVector* _First, std.LoadVector* _Last, std.LoadVector* _Dest, std.LoadAllocator* _Al, global::std._Undefined_move_tag _Tag_unnamed004, global::std._Range_checked_iterator_tag _Tag_unnamed005)
 	{
-		return khr(_First, _Last, _Dest, _Al);
+		return UninitCopyLoads(_First, _Last, _Dest, _Al);
 	}
 
 	internal unsafe static std.LoadVector* LoadLoadVectorValue(std.LoadVector** _It, std._Unchanged_checked_iterator_base_type_tag _Tag_unnamed001)
@@ -658,12 +658,12 @@ internal partial class Module1
 
 	internal unsafe static std.afb.iterator* UninitMovePieceIterators(std.afb.iterator* _First, std.afb.iterator* _Last, std.afb.iterator* _Dest, std.PieceIteratorAllocator* _Al, global::std._Undefined_move_tag _Tag_unnamed004, global::std._Range_checked_iterator_tag _Tag_unnamed005)
 	{
-		return kht(_First, _Last, _Dest, _Al);
+		return UninitCopyPieceIterators(_First, _Last, _Dest, _Al);
 	}
 
 	internal unsafe static TPiece** UninitMovePieceArray(TPiece** _First, TPiece** _Last, TPiece** _Dest, std.PieceAllocator2* _Al, global::std._Undefined_move_tag _Tag_unnamed004, global::std._Range_checked_iterator_tag _Tag_unnamed005)
 	{
-		return khv(_First, _Last, _Dest, _Al);
+		return UninitCopyPieceArray(_First, _Last, _Dest, _Al);
 	}
 
 	internal unsafe static TPiece** LoadPiecePtrValue(TPiece*** _It, std._Unchanged_checked_iterator_base_type_tag _Tag_unnamed001)
@@ -693,7 +693,7 @@ internal partial class Module1
 
 	internal unsafe static TNode** UninitMoveNodeArray(TNode** _First, TNode** _Last, TNode** _Dest, std.NodeAllocator2* _Al, global::std._Undefined_move_tag _Tag_unnamed004, global::std._Range_checked_iterator_tag _Tag_unnamed005)
 	{
-		return khw(_First, _Last, _Dest, _Al);
+		return UninitCopyNodeArray(_First, _Last, _Dest, _Al);
 	}
 
 	internal unsafe static TNode** LoadNodePtrValue(TNode*** _It, std._Unchanged_checked_iterator_base_type_tag _Tag_unnamed001)
@@ -718,17 +718,17 @@ internal partial class Module1
 
 	internal unsafe static std.pe.iterator* UninitMovePeIterators(std.pe.iterator* _First, std.pe.iterator* _Last, std.pe.iterator* _Dest, std.PeAllocator* _Al, global::std._Undefined_move_tag _Tag_unnamed004, global::std._Range_checked_iterator_tag _Tag_unnamed005)
 	{
-		return khx(_First, _Last, _Dest, _Al);
+		return UninitCopyPeIterators(_First, _Last, _Dest, _Al);
 	}
 
 	internal unsafe static void DestroyNode(TNode* _Ptr)
 	{
-		hha(_Ptr, 0u);
+		DeleteNode(_Ptr, 0u);
 	}
 
 	internal unsafe static void DestroyElement(TElement* _Ptr)
 	{
-		hds(_Ptr, 0u);
+		DeleteElement(_Ptr, 0u);
 	}
 
 	internal unsafe static void DestroyFjIterator(std.fj.iterator* _Ptr)
@@ -759,7 +759,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* FreePiece(std.PieceVector* _Ptr, uint _Count)
 	{
-		heb(_Ptr);
+		TidyPieceVector(_Ptr);
 		if ((_Count & 1u) != 0)
 		{
 			global::Module1.delete(_Ptr);
@@ -773,7 +773,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* FreeLoad(std.LoadVector* _Ptr, uint _Count)
 	{
-		hdz(_Ptr);
+		TidyLoadVector(_Ptr);
 		if ((_Count & 1u) != 0)
 		{
 			global::Module1.delete(_Ptr);
@@ -813,7 +813,7 @@ internal partial class Module1
 			// one-past-the-end positions.
 			_Last = (TNode*)((int)_Last - 36);
 			_Dest = (TNode*)((int)_Dest - 36);
-			glo(_Dest, _Last);
+			AssignNode(_Dest, _Last);
 		}
 		// The returned value is the first written slot, which is the start of the moved block.
 		return _Dest;
@@ -828,7 +828,7 @@ internal partial class Module1
 		{
 			_Last = (TElement*)((int)_Last - 488);
 			_Dest = (TElement*)((int)_Dest - 488);
-			gbl(_Dest, _Last);
+			AssignElement(_Dest, _Last);
 		}
 		return _Dest;
 	}
@@ -843,7 +843,7 @@ internal partial class Module1
 		{
 			_Last = (TLoadCase*)((int)_Last - 52);
 			_Dest = (TLoadCase*)((int)_Dest - 52);
-			gkn(_Dest, _Last);
+			AssignLoadCase(_Dest, _Last);
 		}
 		return _Dest;
 	}
@@ -858,7 +858,7 @@ internal partial class Module1
 		{
 			_Last = (std.PieceVector*)((int)_Last - 72);
 			_Dest = (std.PieceVector*)((int)_Dest - 72);
-			heg(_Dest, _Last);
+			AssignPieceVector(_Dest, _Last);
 		}
 		return _Dest;
 	}
@@ -873,7 +873,7 @@ internal partial class Module1
 		{
 			_Last = (std.LoadVector*)((int)_Last - 104);
 			_Dest = (std.LoadVector*)((int)_Dest - 104);
-			hel(_Dest, _Last);
+			AssignLoadVector(_Dest, _Last);
 		}
 		return _Dest;
 	}
@@ -957,18 +957,18 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static TRotationMatrix* ResetRotationMatrix(TRotationMatrix* _This)
 	{
-		gkq((global::TMatrix*)_This);
+		ConstructMatrix((global::TMatrix*)_This);
 		return _This;
 	}
 
 	internal unsafe static void DisposeRotationMatrix(TRotationMatrix* _This)
 	{
-		gkr((global::TMatrix*)_This);
+		DestroyMatrix((global::TMatrix*)_This);
 	}
 
 	internal unsafe static TRotationMatrix* AssignRotationMatrix(TRotationMatrix* _This, TRotationMatrix* copy)
 	{
-		gle((global::TMatrix*)_This, (global::TMatrix*)copy);
+		AssignMatrix((global::TMatrix*)_This, (global::TMatrix*)copy);
 		return _This;
 	}
 
@@ -1003,7 +1003,7 @@ internal partial class Module1
 
 	internal unsafe static std.ProfileNs* AssignProfileNs(std.ProfileNs* _This, std.ProfileNs* copy)
 	{
-		kit((std.ProfileBase*)_This, (std.ProfileBase*)copy);
+		CopyProfileBase((std.ProfileBase*)_This, (std.ProfileBase*)copy);
 		return _This;
 	}
 
@@ -1013,12 +1013,12 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void SetProfileDeflections(TSpan* _This, std.DeflectionNs* ProfileName_CombName___XCoord_Deflections)
 	{
-		AssignDeflectionNt((std.DeflectionNs*)((nint)_This + 136), ProfileName_CombName___XCoord_Deflections);
+		AssignDeflectionNs((std.DeflectionNs*)((nint)_This + 136), ProfileName_CombName___XCoord_Deflections);
 	}
 
-	internal unsafe static std.DeflectionNs* AssignDeflectionNt(std.DeflectionNs* _This, std.DeflectionNs* copy)
+	internal unsafe static std.DeflectionNs* AssignDeflectionNs(std.DeflectionNs* _This, std.DeflectionNs* copy)
 	{
-		kiu((std.DeflectionBase*)_This, (std.DeflectionBase*)copy);
+		CopyDeflectionBase((std.DeflectionBase*)_This, (std.DeflectionBase*)copy);
 		return _This;
 	}
 
@@ -1028,12 +1028,12 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static TStiffnessMatrix* ResetStiffnessMatrix(TStiffnessMatrix* _This)
 	{
-		gkq((global::TMatrix*)_This);
+		ConstructMatrix((global::TMatrix*)_This);
 		return _This;
 	}
 
 	internal unsafe static void DisposeStiffnessMatrix(TStiffnessMatrix* _This)
 	{
-		gkr((global::TMatrix*)_This);
+		DestroyMatrix((global::TMatrix*)_This);
 	}
 }

@@ -110,7 +110,7 @@ internal partial class Module1 {
 	internal static unsafe void ReleaseVector(TVector* e) {
 		// A vector with a zero data pointer is skipped, so releasing an empty vector is allowed.
 		if (*(int*)e != 0) {
-			kkj((void*)*(int*)e);
+			FreeMemory((void*)*(int*)e);
 		}
 	}
 }
