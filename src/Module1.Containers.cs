@@ -45,8 +45,7 @@ internal partial class Module1
 	internal unsafe static TNode* UnwrapNodeIterator(TNode** _It)
 	{
 		// The unchanged-tag overload returns the stored pointer as it is, with no unwrapping.
-		std._Unchanged_checked_iterator_base_type_tag _It2 = default(std._Unchanged_checked_iterator_base_type_tag);
-		return LoadNodeValue(_It, _It2);
+		return LoadNodeValue(_It, default(std._Unchanged_checked_iterator_base_type_tag));
 	}
 
 	internal unsafe static global::std.random_access_iterator_tag* AdvanceRandomAccessTag(global::std.random_access_iterator_tag* _Category___unnamed001, TNode** _First___unnamed002, TNode** _Last___unnamed003)
@@ -56,16 +55,12 @@ internal partial class Module1
 
 	internal unsafe static global::std._Nonscalar_ptr_iterator_tag NonscalarPtrTagNode(TNode** _Seek___unnamed001, TNode** _Src___unnamed002)
 	{
-		global::std._Nonscalar_ptr_iterator_tag _Opt = default(global::std._Nonscalar_ptr_iterator_tag);
-		global::std._Nonscalar_ptr_iterator_tag _Simple_types = default(global::std._Nonscalar_ptr_iterator_tag);
-		_Opt = _Simple_types;
-		return _Opt;
+		return default(global::std._Nonscalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static TElement* UnwrapElementIterator(TElement** _It)
 	{
-		std._Unchanged_checked_iterator_base_type_tag _It2 = default(std._Unchanged_checked_iterator_base_type_tag);
-		return LoadElementValue(_It, _It2);
+		return LoadElementValue(_It, default(std._Unchanged_checked_iterator_base_type_tag));
 	}
 
 	internal unsafe static global::std.random_access_iterator_tag* AdvanceElementTag(global::std.random_access_iterator_tag* _Category___unnamed001, TElement** _First___unnamed002, TElement** _Last___unnamed003)
@@ -75,32 +70,22 @@ internal partial class Module1
 
 	internal unsafe static global::std._Nonscalar_ptr_iterator_tag NonscalarPtrTagElement(TElement** _Seek___unnamed001, TElement** _Src___unnamed002)
 	{
-		global::std._Nonscalar_ptr_iterator_tag _Opt = default(global::std._Nonscalar_ptr_iterator_tag);
-		global::std._Nonscalar_ptr_iterator_tag _Simple_types = default(global::std._Nonscalar_ptr_iterator_tag);
-		_Opt = _Simple_types;
-		return _Opt;
+		return default(global::std._Nonscalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static global::std._Nonscalar_ptr_iterator_tag NonscalarPtrTagPiece(std.PieceVector** _Seek___unnamed001, std.PieceVector** _Src___unnamed002)
 	{
-		global::std._Nonscalar_ptr_iterator_tag _Opt = default(global::std._Nonscalar_ptr_iterator_tag);
-		global::std._Nonscalar_ptr_iterator_tag _Simple_types = default(global::std._Nonscalar_ptr_iterator_tag);
-		_Opt = _Simple_types;
-		return _Opt;
+		return default(global::std._Nonscalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static global::std._Nonscalar_ptr_iterator_tag NonscalarPtrTagLoad(std.LoadVector** _Seek___unnamed001, std.LoadVector** _Src___unnamed002)
 	{
-		global::std._Nonscalar_ptr_iterator_tag _Opt = default(global::std._Nonscalar_ptr_iterator_tag);
-		global::std._Nonscalar_ptr_iterator_tag _Simple_types = default(global::std._Nonscalar_ptr_iterator_tag);
-		_Opt = _Simple_types;
-		return _Opt;
+		return default(global::std._Nonscalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static std.afb.iterator* UnwrapPieceIterator(std.afb.iterator** _It)
 	{
-		std._Unchanged_checked_iterator_base_type_tag _It2 = default(std._Unchanged_checked_iterator_base_type_tag);
-		return LoadPieceIteratorValue(_It, _It2);
+		return LoadPieceIteratorValue(_It, default(std._Unchanged_checked_iterator_base_type_tag));
 	}
 
 	internal unsafe static global::std.random_access_iterator_tag* AdvancePieceIteratorTag(global::std.random_access_iterator_tag* _Category___unnamed001, std.afb.iterator** _First___unnamed002, std.afb.iterator** _Last___unnamed003)
@@ -110,18 +95,12 @@ internal partial class Module1
 
 	internal unsafe static global::std._Nonscalar_ptr_iterator_tag NonscalarPtrTagPieceIterator(std.afb.iterator** _Seek___unnamed001, std.afb.iterator** _Src___unnamed002)
 	{
-		global::std._Nonscalar_ptr_iterator_tag _Opt = default(global::std._Nonscalar_ptr_iterator_tag);
-		global::std._Nonscalar_ptr_iterator_tag _Simple_types = default(global::std._Nonscalar_ptr_iterator_tag);
-		_Opt = _Simple_types;
-		return _Opt;
+		return default(global::std._Nonscalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static global::std._Scalar_ptr_iterator_tag ScalarPtrTagPiecePtr(TPiece*** _Seek___unnamed001, TPiece*** _Src___unnamed002)
 	{
-		global::std._Scalar_ptr_iterator_tag _Opt = default(global::std._Scalar_ptr_iterator_tag);
-		global::std._Scalar_ptr_iterator_tag _Simple_types = default(global::std._Scalar_ptr_iterator_tag);
-		_Opt = _Simple_types;
-		return _Opt;
+		return default(global::std._Scalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static void FillPieces(TPiece** _First, uint _Count, TPiece** _Val, std.PieceAllocator2* _Al___unnamed003, global::std._Scalar_ptr_iterator_tag _Tag_unnamed004, global::std._Range_checked_iterator_tag _Tag_unnamed005)
@@ -131,10 +110,7 @@ internal partial class Module1
 
 	internal unsafe static global::std._Scalar_ptr_iterator_tag ScalarPtrTagNodePtr(TNode*** _Seek___unnamed001, TNode*** _Src___unnamed002)
 	{
-		global::std._Scalar_ptr_iterator_tag _Opt = default(global::std._Scalar_ptr_iterator_tag);
-		global::std._Scalar_ptr_iterator_tag _Simple_types = default(global::std._Scalar_ptr_iterator_tag);
-		_Opt = _Simple_types;
-		return _Opt;
+		return default(global::std._Scalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static void FillNodes(TNode** _First, uint _Count, TNode** _Val, std.NodeAllocator2* _Al___unnamed003, global::std._Scalar_ptr_iterator_tag _Tag_unnamed004, global::std._Range_checked_iterator_tag _Tag_unnamed005)
@@ -144,8 +120,7 @@ internal partial class Module1
 
 	internal unsafe static std.pe.iterator* UnwrapPeIterator(std.pe.iterator** _It)
 	{
-		std._Unchanged_checked_iterator_base_type_tag _It2 = default(std._Unchanged_checked_iterator_base_type_tag);
-		return LoadPeIteratorValue(_It, _It2);
+		return LoadPeIteratorValue(_It, default(std._Unchanged_checked_iterator_base_type_tag));
 	}
 
 	internal unsafe static global::std.random_access_iterator_tag* AdvancePeIteratorTag(global::std.random_access_iterator_tag* _Category___unnamed001, std.pe.iterator** _First___unnamed002, std.pe.iterator** _Last___unnamed003)
@@ -155,10 +130,7 @@ internal partial class Module1
 
 	internal unsafe static global::std._Nonscalar_ptr_iterator_tag NonscalarPtrTagPeIterator(std.pe.iterator** _Seek___unnamed001, std.pe.iterator** _Src___unnamed002)
 	{
-		global::std._Nonscalar_ptr_iterator_tag _Opt = default(global::std._Nonscalar_ptr_iterator_tag);
-		global::std._Nonscalar_ptr_iterator_tag _Simple_types = default(global::std._Nonscalar_ptr_iterator_tag);
-		_Opt = _Simple_types;
-		return _Opt;
+		return default(global::std._Nonscalar_ptr_iterator_tag);
 	}
 
 	/// <summary>
@@ -185,10 +157,7 @@ internal partial class Module1
 
 	internal unsafe static global::std._Undefined_move_tag UndefinedMoveTagNode(TNode** _Seek___unnamed001)
 	{
-		global::std._Undefined_move_tag _Opt = default(global::std._Undefined_move_tag);
-		global::std._Undefined_move_tag _Unchecked_undefined_tag = default(global::std._Undefined_move_tag);
-		_Opt = _Unchecked_undefined_tag;
-		return _Opt;
+		return default(global::std._Undefined_move_tag);
 	}
 
 	/// <summary>
@@ -215,16 +184,12 @@ internal partial class Module1
 
 	internal unsafe static global::std._Undefined_move_tag UndefinedMoveTagElement(TElement** _Seek___unnamed001)
 	{
-		global::std._Undefined_move_tag _Opt = default(global::std._Undefined_move_tag);
-		global::std._Undefined_move_tag _Unchecked_undefined_tag = default(global::std._Undefined_move_tag);
-		_Opt = _Unchecked_undefined_tag;
-		return _Opt;
+		return default(global::std._Undefined_move_tag);
 	}
 
 	internal unsafe static TLoadCase* UnwrapLoadCaseIterator(TLoadCase** _It)
 	{
-		std._Unchanged_checked_iterator_base_type_tag _It2 = default(std._Unchanged_checked_iterator_base_type_tag);
-		return LoadLoadCaseValue(_It, _It2);
+		return LoadLoadCaseValue(_It, default(std._Unchanged_checked_iterator_base_type_tag));
 	}
 
 	internal unsafe static void FillLoadCaseRange(TLoadCase* _First, TLoadCase* _Last, TLoadCase* _Val)
@@ -243,18 +208,12 @@ internal partial class Module1
 
 	internal unsafe static global::std._Undefined_move_tag UndefinedMoveTagLoadCase(TLoadCase** _Seek___unnamed001)
 	{
-		global::std._Undefined_move_tag _Opt = default(global::std._Undefined_move_tag);
-		global::std._Undefined_move_tag _Unchecked_undefined_tag = default(global::std._Undefined_move_tag);
-		_Opt = _Unchecked_undefined_tag;
-		return _Opt;
+		return default(global::std._Undefined_move_tag);
 	}
 
 	internal unsafe static global::std._Nonscalar_ptr_iterator_tag NonscalarPtrTagFj(std.fj.iterator** _Seek___unnamed001, std.fj.iterator** _Src___unnamed002)
 	{
-		global::std._Nonscalar_ptr_iterator_tag _Opt = default(global::std._Nonscalar_ptr_iterator_tag);
-		global::std._Nonscalar_ptr_iterator_tag _Simple_types = default(global::std._Nonscalar_ptr_iterator_tag);
-		_Opt = _Simple_types;
-		return _Opt;
+		return default(global::std._Nonscalar_ptr_iterator_tag);
 	}
 
 	/// <summary>
@@ -285,8 +244,7 @@ internal partial class Module1
 
 	internal unsafe static std.PieceVector* UnwrapPieceVectorIterator(std.PieceVector** _It)
 	{
-		std._Unchanged_checked_iterator_base_type_tag _It2 = default(std._Unchanged_checked_iterator_base_type_tag);
-		return LoadPieceVectorValue(_It, _It2);
+		return LoadPieceVectorValue(_It, default(std._Unchanged_checked_iterator_base_type_tag));
 	}
 
 	internal unsafe static void FillPieceRange(std.PieceVector* _First, std.PieceVector* _Last, std.PieceVector* _Val)
@@ -305,10 +263,7 @@ internal partial class Module1
 
 	internal unsafe static global::std._Undefined_move_tag UndefinedMoveTagPieceVector(std.PieceVector** _Seek___unnamed001)
 	{
-		global::std._Undefined_move_tag _Opt = default(global::std._Undefined_move_tag);
-		global::std._Undefined_move_tag _Unchecked_undefined_tag = default(global::std._Undefined_move_tag);
-		_Opt = _Unchecked_undefined_tag;
-		return _Opt;
+		return default(global::std._Undefined_move_tag);
 	}
 
 	/// <summary>
@@ -326,8 +281,7 @@ internal partial class Module1
 
 	internal unsafe static std.LoadVector* UnwrapLoadVectorIterator(std.LoadVector** _It)
 	{
-		std._Unchanged_checked_iterator_base_type_tag _It2 = default(std._Unchanged_checked_iterator_base_type_tag);
-		return LoadLoadVectorValue(_It, _It2);
+		return LoadLoadVectorValue(_It, default(std._Unchanged_checked_iterator_base_type_tag));
 	}
 
 	internal unsafe static void FillLoadRange(std.LoadVector* _First, std.LoadVector* _Last, std.LoadVector* _Val)
@@ -346,10 +300,7 @@ internal partial class Module1
 
 	internal unsafe static global::std._Undefined_move_tag UndefinedMoveTagLoadVector(std.LoadVector** _Seek___unnamed001)
 	{
-		global::std._Undefined_move_tag _Opt = default(global::std._Undefined_move_tag);
-		global::std._Undefined_move_tag _Unchecked_undefined_tag = default(global::std._Undefined_move_tag);
-		_Opt = _Unchecked_undefined_tag;
-		return _Opt;
+		return default(global::std._Undefined_move_tag);
 	}
 
 	internal unsafe static void DestroyPieceIteratorRange(std.afb.iterator* _First, std.afb.iterator* _Last, std.PieceIteratorAllocator* _Al, global::std._Nonscalar_ptr_iterator_tag _Tag_unnamed003)
@@ -363,10 +314,7 @@ internal partial class Module1
 
 	internal unsafe static global::std._Undefined_move_tag UndefinedMoveTagPieceIterator(std.afb.iterator** _Seek___unnamed001)
 	{
-		global::std._Undefined_move_tag _Opt = default(global::std._Undefined_move_tag);
-		global::std._Undefined_move_tag _Unchecked_undefined_tag = default(global::std._Undefined_move_tag);
-		_Opt = _Unchecked_undefined_tag;
-		return _Opt;
+		return default(global::std._Undefined_move_tag);
 	}
 
 	/// <summary>
@@ -379,8 +327,7 @@ internal partial class Module1
 
 	internal unsafe static TPiece** UnwrapPiecePtrIterator(TPiece*** _It)
 	{
-		std._Unchanged_checked_iterator_base_type_tag _It2 = default(std._Unchanged_checked_iterator_base_type_tag);
-		return LoadPiecePtrValue(_It, _It2);
+		return LoadPiecePtrValue(_It, default(std._Unchanged_checked_iterator_base_type_tag));
 	}
 
 	/// <summary>
@@ -403,10 +350,7 @@ internal partial class Module1
 
 	internal unsafe static global::std._Undefined_move_tag UndefinedMoveTagPiecePtr(TPiece*** _Seek___unnamed001)
 	{
-		global::std._Undefined_move_tag _Opt = default(global::std._Undefined_move_tag);
-		global::std._Undefined_move_tag _Unchecked_undefined_tag = default(global::std._Undefined_move_tag);
-		_Opt = _Unchecked_undefined_tag;
-		return _Opt;
+		return default(global::std._Undefined_move_tag);
 	}
 
 	/// <summary>
@@ -418,8 +362,7 @@ internal partial class Module1
 
 	internal unsafe static TNode** UnwrapNodePtrIterator(TNode*** _It)
 	{
-		std._Unchanged_checked_iterator_base_type_tag _It2 = default(std._Unchanged_checked_iterator_base_type_tag);
-		return LoadNodePtrValue(_It, _It2);
+		return LoadNodePtrValue(_It, default(std._Unchanged_checked_iterator_base_type_tag));
 	}
 
 	/// <summary>
@@ -441,10 +384,7 @@ internal partial class Module1
 
 	internal unsafe static global::std._Undefined_move_tag UndefinedMoveTagNodePtr(TNode*** _Seek___unnamed001)
 	{
-		global::std._Undefined_move_tag _Opt = default(global::std._Undefined_move_tag);
-		global::std._Undefined_move_tag _Unchecked_undefined_tag = default(global::std._Undefined_move_tag);
-		_Opt = _Unchecked_undefined_tag;
-		return _Opt;
+		return default(global::std._Undefined_move_tag);
 	}
 
 	internal unsafe static void DestroyPeRange(std.pe.iterator* _First, std.pe.iterator* _Last, std.PeAllocator* _Al, global::std._Nonscalar_ptr_iterator_tag _Tag_unnamed003)
@@ -458,10 +398,7 @@ internal partial class Module1
 
 	internal unsafe static global::std._Undefined_move_tag UndefinedMoveTagPe(std.pe.iterator** _Seek___unnamed001)
 	{
-		global::std._Undefined_move_tag _Opt = default(global::std._Undefined_move_tag);
-		global::std._Undefined_move_tag _Unchecked_undefined_tag = default(global::std._Undefined_move_tag);
-		_Opt = _Unchecked_undefined_tag;
-		return _Opt;
+		return default(global::std._Undefined_move_tag);
 	}
 
 	internal unsafe static void ConstructNodeAt(std.NodeAllocator* _Al___unnamed000, TNode* _Ptr, TNode* _Val)
@@ -540,30 +477,22 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static TLoad* UnwrapLoadIterator(std.LoadIterator* _It)
 	{
-		std._Different_checked_iterator_base_type_tag _It2 = default(std._Different_checked_iterator_base_type_tag);
-		return LoadLoadIterator(_It, _It2);
+		return LoadLoadIterator(_It, default(std._Different_checked_iterator_base_type_tag));
 	}
 
 	internal unsafe static global::std._Nonscalar_ptr_iterator_tag NonscalarPtrTagLoadIterator(std.LoadIterator* _Seek___unnamed001, TLoad** _Src___unnamed002)
 	{
-		global::std._Nonscalar_ptr_iterator_tag _Opt = default(global::std._Nonscalar_ptr_iterator_tag);
-		global::std._Nonscalar_ptr_iterator_tag _Simple_types = default(global::std._Nonscalar_ptr_iterator_tag);
-		_Opt = _Simple_types;
-		return _Opt;
+		return default(global::std._Nonscalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static std.MwValue* UnwrapMwIterator(std.MwIterator* _It)
 	{
-		std._Different_checked_iterator_base_type_tag _It2 = default(std._Different_checked_iterator_base_type_tag);
-		return LoadMwIterator(_It, _It2);
+		return LoadMwIterator(_It, default(std._Different_checked_iterator_base_type_tag));
 	}
 
 	internal unsafe static global::std._Nonscalar_ptr_iterator_tag NonscalarPtrTagMwIterator(std.MwIterator* _Seek___unnamed001, std.MwValue** _Src___unnamed002)
 	{
-		global::std._Nonscalar_ptr_iterator_tag _Opt = default(global::std._Nonscalar_ptr_iterator_tag);
-		global::std._Nonscalar_ptr_iterator_tag _Simple_types = default(global::std._Nonscalar_ptr_iterator_tag);
-		_Opt = _Simple_types;
-		return _Opt;
+		return default(global::std._Nonscalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static TNode* LoadNodeValue(TNode** _It, std._Unchanged_checked_iterator_base_type_tag _Tag_unnamed001)
@@ -675,7 +604,7 @@ internal partial class Module1
 	{
 		// The count is the byte distance divided by 4, the size of one pointer on this 32-bit
 		// layout; for example, 12 bytes apart gives 3 pointers.
-		int num = (int)((int)_Last - (int)_First >> 2);
+		int num = (int)_Last - (int)_First >> 2;
 		// The result is the new start of the destination block, which ends at _Dest and extends
 		// back num entries; callers that move backwards continue from this address.
 		TPiece** result = (TPiece**)((int)_Dest - num * 4);
@@ -686,7 +615,7 @@ internal partial class Module1
 			// memmove_s is used rather than a plain copy so that overlapping source and
 			// destination ranges are handled, which happens when shifting pointers within one
 			// array.
-			memmove_s((void*)result, (uint)(num * 4), (void*)_First, (uint)(num * 4));
+			memmove_s(result, (uint)(num * 4), _First, (uint)(num * 4));
 		}
 		return result;
 	}
@@ -705,13 +634,13 @@ internal partial class Module1
 	{
 		// The same pointer-count rule applies here: byte distance shifted right by 2, so 20 bytes
 		// gives 5 node pointers.
-		int num = (int)((int)_Last - (int)_First >> 2);
+		int num = (int)_Last - (int)_First >> 2;
 		TNode** result = (TNode**)((int)_Dest - num * 4);
 		if (num > 0)
 		{
 			// Overlap between the source and destination is expected when entries are shifted
 			// toward the end of the same array, and memmove_s copies correctly in that case.
-			memmove_s((void*)result, (uint)(num * 4), (void*)_First, (uint)(num * 4));
+			memmove_s(result, (uint)(num * 4), _First, (uint)(num * 4));
 		}
 		return result;
 	}
@@ -764,7 +693,7 @@ internal partial class Module1
 		{
 			global::Module1.delete(_Ptr);
 		}
-		return (void*)_Ptr;
+		return _Ptr;
 	}
 
 	/// <summary>
@@ -778,7 +707,7 @@ internal partial class Module1
 		{
 			global::Module1.delete(_Ptr);
 		}
-		return (void*)_Ptr;
+		return _Ptr;
 	}
 
 	internal unsafe static TLoad* LoadLoadIterator(std.LoadIterator* _It, std._Different_checked_iterator_base_type_tag _Tag_unnamed001)
@@ -935,7 +864,7 @@ internal partial class Module1
 			// The destination size passed to memmove_s equals the bytes copied, so no check
 			// against the real capacity of _Dest happens here; the caller must guarantee room for
 			// num entries.
-			memmove_s((void*)_Dest, num * 4u, (void*)_First, num * 4u);
+			memmove_s(_Dest, num * 4u, _First, num * 4u);
 		}
 		return result;
 	}
@@ -946,7 +875,7 @@ internal partial class Module1
 		TNode** result = (TNode**)((int)_Dest + (int)(num * 4));
 		if (num > 0u)
 		{
-			memmove_s((void*)_Dest, num * 4u, (void*)_First, num * 4u);
+			memmove_s(_Dest, num * 4u, _First, num * 4u);
 		}
 		return result;
 	}

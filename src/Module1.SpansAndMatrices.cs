@@ -13,8 +13,7 @@ internal partial class Module1 {
 	/// </summary>
 	internal static unsafe TStiffnessMatrix* CopyStiffnessMatrix(TStiffnessMatrix* e, TStiffnessMatrix* copy) {
 		CopyMatrix((TMatrix*)e, (TMatrix*)copy);
-		var result = e;
-		return result;
+		return e;
 	}
 	/// <summary>
 	/// Mirrors the strict lower triangle onto the upper one, so the 12x12 matrix becomes symmetric;
@@ -37,8 +36,7 @@ internal partial class Module1 {
 		double x2 = GetNodeCoordinate((TNode*)((nint)e + 36), 0), y2 = GetNodeCoordinate((TNode*)((nint)e + 36), 1), z2 = GetNodeCoordinate((TNode*)((nint)e + 36), 2);
 		// Straight-line distance between the end nodes; nodes at (0,0,0) and (3,4,0) give a length
 		// of 5.
-		var result = sqrt(pow(x2 - x1, 2.0) + pow(y2 - y1, 2.0) + pow(z2 - z1, 2.0));
-		return result;
+		return sqrt(pow(x2 - x1, 2.0) + pow(y2 - y1, 2.0) + pow(z2 - z1, 2.0));
 	}
 	/// <summary>
 	/// The span's combination list sits at byte offset 180; the other copy blocks read their lists
@@ -47,33 +45,28 @@ internal partial class Module1 {
 	internal static unsafe void CopyCombinationsBlock(TUnbracedSpan* e, std.CombinationList* AcceptableProfilesCombinations___UnityCheck_CombName) => CopyCombinations((std.CombinationList*)((nint)e + 180), AcceptableProfilesCombinations___UnityCheck_CombName);
 	internal static unsafe std.CombinationList* CopyCombinations(std.CombinationList* e, std.CombinationList* t) {
 		CopyCombinationData((std.CombinationData*)e, (std.CombinationData*)t);
-		var result = e;
-		return result;
+		return e;
 	}
 	internal static unsafe void CopyProfileCombinationBlock(TUnbracedSpan* e, std.ProfileCombinationList* Profile_Combination___UnityCheck) => CopyProfileCombination((std.ProfileCombinationList*)((nint)e + 84), Profile_Combination___UnityCheck);
 	internal static unsafe std.ProfileCombinationList* CopyProfileCombination(std.ProfileCombinationList* e, std.ProfileCombinationList* t) {
 		CopyProfileCombinationData((std.ProfileCombinationData*)e, (std.ProfileCombinationData*)t);
-		var result = e;
-		return result;
+		return e;
 	}
 	internal static unsafe void CopyProfilesCombinationBlock(TUnbracedSpan* e, std.ProfilesCombinationList* Profiles_Combination___UnityCheck) => CopyProfilesCombination((std.ProfilesCombinationList*)((nint)e + 244), Profiles_Combination___UnityCheck);
 	internal static unsafe std.ProfilesCombinationList* CopyProfilesCombination(std.ProfilesCombinationList* e, std.ProfilesCombinationList* t) {
 		CopyProfilesCombinationData((std.ProfilesCombinationData*)e, (std.ProfilesCombinationData*)t);
-		var result = e;
-		return result;
+		return e;
 	}
 	internal static unsafe void CopyAcceptableProfilesBlock(TUnbracedSpan* e, std.AcceptableProfileSet* AcceptableProfiles) => CopyAcceptableProfileSet((std.AcceptableProfileSet*)((nint)e + 116), AcceptableProfiles);
 	internal static unsafe void CopyNominalMomentsBlock(TUnbracedSpan* e, std.NominalMomentSet* Profile_Combination___NominalMoments) => CopyNominalMoments((std.NominalMomentSet*)((nint)e + 148), Profile_Combination___NominalMoments);
 	internal static unsafe std.NominalMomentSet* CopyNominalMoments(std.NominalMomentSet* e, std.NominalMomentSet* t) {
 		CopyNominalMomentData((std.NominalMomentData*)e, (std.NominalMomentData*)t);
-		var result = e;
-		return result;
+		return e;
 	}
 	internal static unsafe void CopyXCoordDesignMomentBlock(TUnbracedSpan* e, std.XCoordDesignMomentSet* Combination___XCoord_DesignMoment) => CopyXCoordDesignMoment((std.XCoordDesignMomentSet*)((nint)e + 212), Combination___XCoord_DesignMoment);
 	internal static unsafe std.XCoordDesignMomentSet* CopyXCoordDesignMoment(std.XCoordDesignMomentSet* e, std.XCoordDesignMomentSet* t) {
 		CopyXCoordDesignMomentData((std.XCoordDesignMomentData*)e, (std.XCoordDesignMomentData*)t);
-		var result = e;
-		return result;
+		return e;
 	}
 	/// <summary>
 	/// Clears the count at offset 4 and the data pointer at offset 0, so an empty vector has no
@@ -93,19 +86,12 @@ internal partial class Module1 {
 	}
 	internal static unsafe TVector* CopyVector(TVector* e, TVector* vec) {
 		AssignVector(e, vec);
-		var result = e;
-		return result;
+		return e;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsValidIndex(TVector* e, int index) {
-		bool result;
 		// Accepts 0 through count minus 1; a count of 0 rejects every index.
-		if (index > -1 && index < *(int*)((nint)e + 4)) {
-			result = true;
-		} else {
-			result = false;
-		}
-		return result;
+		return index > -1 && index < *(int*)((nint)e + 4);
 	}
 	internal static unsafe void ReleaseVector(TVector* e) {
 		// A vector with a zero data pointer is skipped, so releasing an empty vector is allowed.

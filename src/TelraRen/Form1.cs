@@ -422,9 +422,7 @@ namespace TelraRen
             // separator: with a comma culture, "2.5" would parse as 25, not 2.5.
             CultureInfo culture = CultureInfo.CurrentCulture;
             NumberFormatInfo numberFormat = (NumberFormatInfo) culture.NumberFormat.Clone();
-            numberFormat = (NumberFormatInfo) culture.NumberFormat.Clone();
-            char[] separator = numberFormat.NumberDecimalSeparator.ToCharArray();
-            string decimalSeparator = new string(separator);
+            string decimalSeparator = numberFormat.NumberDecimalSeparator;
             string wrongSeparator = "";
             if (decimalSeparator == ",")
             {
@@ -876,9 +874,7 @@ namespace TelraRen
             string valor = "";
             CultureInfo culture = CultureInfo.CurrentCulture;
             NumberFormatInfo numberFormat = (NumberFormatInfo) culture.NumberFormat.Clone();
-            numberFormat = (NumberFormatInfo) culture.NumberFormat.Clone();
-            char[] separator = numberFormat.NumberDecimalSeparator.ToCharArray();
-            string decimalSeparator = new string(separator);
+            string decimalSeparator = numberFormat.NumberDecimalSeparator;
             string wrongSeparator = "";
             if (decimalSeparator == ",")
             {
@@ -1256,9 +1252,7 @@ namespace TelraRen
             string mensagem = "";
             CultureInfo culture = CultureInfo.CurrentCulture;
             NumberFormatInfo numberFormat = (NumberFormatInfo) culture.NumberFormat.Clone();
-            numberFormat = (NumberFormatInfo) culture.NumberFormat.Clone();
-            char[] separator = numberFormat.NumberDecimalSeparator.ToCharArray();
-            string decimalSeparator = new string(separator);
+            string decimalSeparator = numberFormat.NumberDecimalSeparator;
             string wrongSeparator = "";
             if (decimalSeparator == ",")
             {
@@ -1464,8 +1458,7 @@ namespace TelraRen
                 this.txtVaosIguais.Text = Convert.ToString(this.dataGridView1[12, dLinhaCorrente].Value);
                 // The stored grid object is read back. Empty span lengths are skipped and rows are
                 // renumbered from 1.
-                DataGridView vaos = new DataGridView();
-                vaos = (DataGridView) Convert.ChangeType(this.dataGridView1[13, dLinhaCorrente].Value, typeof(DataGridView));
+                DataGridView vaos = (DataGridView) Convert.ChangeType(this.dataGridView1[13, dLinhaCorrente].Value, typeof(DataGridView));
                 this.forVao.dataGridViewVao.Rows.Clear();
                 string coluna1 = "";
                 string coluna2 = "";
@@ -1503,8 +1496,7 @@ namespace TelraRen
                 this.txtUtilidades.Text = Convert.ToString(this.dataGridView1[19, dLinhaCorrente].Value);
                 this.txtVentosuccaoCarga.Text = Convert.ToString(this.dataGridView1[20, dLinhaCorrente].Value);
                 this.txtVentopressao.Text = Convert.ToString(this.dataGridView1[21, dLinhaCorrente].Value);
-                DataGridView cargas = new DataGridView();
-                cargas = (DataGridView) Convert.ChangeType(this.dataGridView1[22, dLinhaCorrente].Value, typeof(DataGridView));
+                DataGridView cargas = (DataGridView) Convert.ChangeType(this.dataGridView1[22, dLinhaCorrente].Value, typeof(DataGridView));
                 this.dataGridViewCarga.Rows.Clear();
                 string coluna3 = "";
                 string coluna4 = "";
@@ -1608,8 +1600,7 @@ namespace TelraRen
                     this.rdoBiapoiada.Checked = true;
                 }
                 this.txtVaosIguais.Text = Convert.ToString(this.dataGridView1[12, e.Row.Index].Value);
-                DataGridView vaos = new DataGridView();
-                vaos = (DataGridView) Convert.ChangeType(this.dataGridView1[13, e.Row.Index].Value, typeof(DataGridView));
+                DataGridView vaos = (DataGridView) Convert.ChangeType(this.dataGridView1[13, e.Row.Index].Value, typeof(DataGridView));
                 this.forVao.dataGridViewVao.Rows.Clear();
                 string coluna1 = "";
                 string coluna2 = "";
@@ -1643,8 +1634,7 @@ namespace TelraRen
                 this.txtUtilidades.Text = Convert.ToString(this.dataGridView1[19, e.Row.Index].Value);
                 this.txtVentosuccaoCarga.Text = Convert.ToString(this.dataGridView1[20, e.Row.Index].Value);
                 this.txtVentopressao.Text = Convert.ToString(this.dataGridView1[21, e.Row.Index].Value);
-                DataGridView cargas = new DataGridView();
-                cargas = (DataGridView) Convert.ChangeType(this.dataGridView1[22, e.Row.Index].Value, typeof(DataGridView));
+                DataGridView cargas = (DataGridView) Convert.ChangeType(this.dataGridView1[22, e.Row.Index].Value, typeof(DataGridView));
                 this.dataGridViewCarga.Rows.Clear();
                 string coluna3 = "";
                 string coluna4 = "";
