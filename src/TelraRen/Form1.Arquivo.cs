@@ -1,6 +1,7 @@
 namespace TelraRen
 {
     using System;
+    using System.ComponentModel;
     using System.Globalization;
     using System.IO;
     using System.Windows.Forms;
@@ -8,18 +9,12 @@ namespace TelraRen
     public partial class Form1
     {
         /// <summary>
-        /// Clears the form for a new job. As on close, a pending change makes it ask about saving
-        /// first.
+        /// Clears the form for a new job. A pending change makes it ask about saving first, through
+        /// Form1_Cancel as on close.
         /// </summary>
         private void newToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Module1.bOcorreuModificacao)
-            {
-                if (MessageBox.Show("Deseja salvar as informações?", "Mensagem de aviso", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
-                {
-                    this.saveToolStripMenuItem_Click(sender, e);
-                }
-            }
+            this.Form1_Cancel(sender, new CancelEventArgs());
             this.vLimpaDadosFormulario();
             this.btnCalcular.Enabled = false;
             this.btnGerar.Enabled = false;
