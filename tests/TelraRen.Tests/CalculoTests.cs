@@ -51,7 +51,7 @@ namespace TelraRen.Tests
         /// <summary>
         /// Clicks Calcular, pumps messages till the run ends; true if the dialog showed and the grid locked.
         /// </summary>
-        private static bool Calcula(Form1 form)
+        internal static bool Calcula(Form1 form)
         {
             bool dialogo = false, travado = false;
             Form calculando = Ui.Get<Form>(form, "forCalculando");

@@ -1,7 +1,6 @@
 using System.IO;
 using System.Linq;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
@@ -48,14 +47,7 @@ namespace TelraRen.Tests
         private static void Calcula(Form1 form)
         {
             form.Show();
-            Ui.Click(form, "btnCalcular_Click");
-            Thread calculo = Ui.Get<Thread>(form, "thread_btnCalcular");
-            while (calculo.IsAlive)
-            {
-                Application.DoEvents();
-                Thread.Sleep(5);
-            }
-            Application.DoEvents();
+            CalculoTests.Calcula(form);
         }
 
         /// <summary>
